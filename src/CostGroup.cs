@@ -2,7 +2,6 @@ using System;
 using Welririx.Core;
 using Welririx.Core.Configuration;
 using Welririx.Core.Data;
-using Welririx.Core.Diagnostics.Logging;
 using Welririx.AssetManagement.LCA;
 
 namespace Welririx.AssetManagement.LCA

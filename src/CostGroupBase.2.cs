@@ -7,8 +7,6 @@ using Welririx.Core.Configuration;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
 using Welririx.Core.Security;
-using Welririx.Core.Transactions;
-using Welririx.Core.Diagnostics.Logging;
 using System.Xml.Serialization;
 
 namespace Welririx.AssetManagement.LCA

@@ -4,9 +4,7 @@ using System.Xml.Serialization;
 using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
-using Welririx.Core.Localization;
 using Welririx.Core.Attributes;
-using Welririx.Core.Data.Paging;
 
 namespace Welririx.AssetManagement.LCA
 {

@@ -5,8 +5,6 @@ using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.Logging;
-using Welririx.Core.Utility;
 namespace Welririx.AssetManagement.LCA
 {
   /// <summary>

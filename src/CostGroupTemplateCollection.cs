@@ -1,13 +1,10 @@
 using System;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using System.ComponentModel;
 using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
-using Welririx.Core.Localization;
 using Welririx.Core.Attributes;
-using Welririx.Core.Data.Paging;
 
 namespace Welririx.AssetManagement.LCA
 {

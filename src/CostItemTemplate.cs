@@ -3,27 +3,9 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 using System.Xml.Serialization;
-using Welririx.Foundation;
-using Welririx.Foundation.Reflection;
 using Welririx.Core;
-using Welririx.Database;
-using Welririx.Busobj;
-using Welririx.Shared;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Utility;
-using Welririx.Logging;
-using Welririx.Security;
-using Welririx.Foundation.Business;
-using Welririx.Misc;
-using Welririx.Foundation.Database;
-using Welririx.Extensions;
-using Welririx.Extensions.Session;
-using Welririx.Extensions.Cache;
-using Welririx.Extensions.Messaging;
-using Welririx.Extensions.Session.Collections;
-using Welririx.Extensions.Cache.Collections;
-using Welririx.Extensions.Messaging.Collections;
 
 namespace Welririx.AssetManagement.LCA
 {

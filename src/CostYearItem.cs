@@ -9,7 +9,6 @@ using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data;
-using Welririx.Core.Logging;
 
 using Welririx.AssetManagement.LCA;
 

@@ -3,14 +3,12 @@
 using System;
 using System.Xml.Serialization;
 using System.CodeDom.Compiler;
-using System.ComponentModel;
 using System.Runtime.Serialization;
 
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data;
-using Welririx.Core.Logging;
 
 using Welririx.AssetManagement.LCA;
 

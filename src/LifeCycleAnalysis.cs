@@ -9,11 +9,9 @@ namespace Welririx.AssetManagement.LCA
     using System.Xml.Serialization;
 
     using Welririx.Core;
-    using Welririx.Core.Utilities;
     using Welririx.Core.Attributes;
     using Welririx.Core.Business;
     using Welririx.Core.Data;
-    using Welririx.Core.Data.Paging;
     using Welririx.Core.Security;
 
     #endregion

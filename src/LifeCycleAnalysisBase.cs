@@ -3,11 +3,8 @@ using System.CodeDom.Compiler;
 using System.Runtime.Serialization;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.CodeValue;
-using Welririx.Core.CodeValue.Service;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data;
-using Welririx.Core.Tracing;
 using Welririx.AssetManagement;
 
 namespace Welririx.AssetManagement.LCA

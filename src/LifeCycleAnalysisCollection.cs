@@ -8,7 +8,6 @@ namespace Welririx.AssetManagement.LCA
     using System.Xml.Serialization;
 
     using Welririx.Core;
-    using Welririx.Core.Utilities;
     using Welririx.Core.Attributes;
     using Welririx.Core.Business;
     using Welririx.Core.Data;

@@ -2,7 +2,6 @@ namespace Welririx.AssetManagement.LCA
 {
     #region Using Directives
     using System;
-    using System.ComponentModel;
     using System.Runtime.Serialization;
     using System.Runtime.Serialization.Formatters;
     using System.Xml.Schema;
@@ -14,7 +13,6 @@ namespace Welririx.AssetManagement.LCA
     using Welririx.Core.Data;
     using Welririx.Core.Business;
     using Welririx.Core.Attributes;
-    using Welririx.Core.Data.Paging;
 
     #endregion
 

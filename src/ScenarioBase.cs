@@ -6,11 +6,7 @@ using System.CodeDom.Compiler;
 using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data;
-using Welririx.Core.Sys;
-using Welririx.Core.Runtime;
-using Welririx.Core.Database;
 using Welririx.Core.Business;
-using Welririx.Core.ExceptionClasses;
 
 using Welririx.AssetManagement.LCA;
 

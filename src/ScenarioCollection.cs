@@ -7,11 +7,9 @@ using System.Xml.Schema;
 
 using Welririx.Core;
 using Welririx.Core.Data;
-using Welririx.Core.ResultMessages;
 using Welririx.Core.Business;
 using Welririx.Core.Attributes;
 
-using Welririx.AssetManagement.LCA.Components;
 
 
 
