@@ -444,8 +444,8 @@ DBOperativeCollection  doc = new DBOperativeCollection();
       
 		string moniker = "AssetManagement.LCA";
 DBOperativeCollection nestedDoc = new DBOperativeCollection();
-nestedDoc.Add(new IDOperativeByCommonID(moniker, "CostYearItem.Year",ComparisonOperator.GreaterThanOrEqualTo, newStartYear));
-nestedDoc.Add(new IDOperativeByCommonID(moniker, "CostYearItem.Year",ComparisonOperator.LessThanOrEqualTo, newEndYear));
+nestedDoc.Add(new IDOperativeByCommonID(moniker, "CostYearItem.Year",ComparisonOperator.LessThan, newStartYear));
+nestedDoc.Add(new IDOperativeByCommonID(moniker, "CostYearItem.Year",ComparisonOperator.GreaterThan, newEndYear));
 doc.Add(new IDOperativeByCommonID(moniker, "CostYearItem.CostItem.CostItemKey",ComparisonOperator.Equal, CostItemKey));
 doc.Add(new IDOpNestCollection(nestedDoc,Concatinator.Or, Concatinator.And));
          ICostYearItemCollection  costItemYearColl = (ICostYearItemCollection)ServerApplication.NewComponent("Welririx.AssetManagement.LCA.CostYearItemCollection", UserInfo);
@@ -470,7 +470,7 @@ doc.Add(new IDOpNestCollection(nestedDoc,Concatinator.Or, Concatinator.And));
                 ICostYearItem tempSaveItem = ServerApplication.NewComponent<ICostYearItem>();               
 
                 // Create a save all items between the old end date and new end date
-                if (startYear > newEndYear) startYear = newEndYear;
+                if (startYear > newEndYear) startYear = newEndYear + 1;
                 // This adds zero-cost rows from newStartYear up to the year before the old start.
                 // For example, old 2010–2015 and new 2008–2018 add 2008 and 2009 here.
                 // newStartYear is advanced in place, and the next step relies on that.
