@@ -467,8 +467,10 @@ namespace Welririx.Core.Business
 		{
 			if (table.Columns.ContainsKey(userColumn))
 				SetDataValue(userColumn, UserInfo.UserName);
+			// to the microsecond, as the timestamp column keeps it
+			DateTime now = DateTime.Now;
 			if (table.Columns.ContainsKey(timeColumn))
-				SetDataValue(timeColumn, DateTime.Now);
+				SetDataValue(timeColumn, now.AddTicks(-(now.Ticks % 10)));
 		}
 
 		#endregion
