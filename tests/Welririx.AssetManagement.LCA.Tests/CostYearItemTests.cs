@@ -1,0 +1,96 @@
+using System.Data;
+using System.Linq;
+using Welririx.Core;
+using Xunit;
+
+namespace Welririx.AssetManagement.LCA.Tests
+{
+	public class CostYearItemTests
+	{
+		/// <summary>A saved projected cost item without years, in a new group of a new scenario.</summary>
+		private static ICostItem NewItem()
+		{
+			IScenario scenario = Db.NewScenario(2000, 6);
+			ICostGroup group = ServerApplication.NewComponent<ICostGroup>();
+			group.Scenario.ScenarioKey = scenario.ScenarioKey;
+			group.GroupName = Db.Unique("Group");
+			group.Order = 1;
+			Db.Ok(group.Add());
+			ICostItem item = ServerApplication.NewComponent<ICostItem>();
+			item.CostGroup.CostGroupKey = group.CostGroupKey;
+			item.CostItemType = CostItemType.Projected;
+			item.Name = "Labour";
+			item.Order = 1;
+			Db.Ok(item.Add());
+			return item;
+		}
+
+		private static ICostYearItem YearOfKey(int key)
+		{
+			ICostYearItem year = ServerApplication.NewComponent<ICostYearItem>();
+			year.CostYearItemKey = key;
+			return year;
+		}
+
+		/// <summary>"year=cost" for every row of the cost item, by year; NULL reads as "null".</summary>
+		private static string[] Years(int costItemKey)
+		{
+			return Db.Rows("SELECT itemyear, COALESCE(totcst::text, 'null') FROM assetmanagement_lca.costyearitem WHERE costitemkey = @p0 ORDER BY itemyear", costItemKey)
+				.Cast<DataRow>().Select(r => r[0] + "=" + r[1]).ToArray();
+		}
+
+		[Fact]
+		public void AddUpdateAndDeleteAYearsCost()
+		{
+			ICostItem item = NewItem();
+			ICostYearItem year = ServerApplication.NewComponent<ICostYearItem>();
+			year.CostItem.CostItemKey = item.CostItemKey;
+			year.Year = 2001;
+			year.Cost = 12.345678m;
+
+			Db.Ok(year.Add());
+			Assert.Equal(new[] { "2001=12.3457" }, Years(item.CostItemKey));
+
+			ICostYearItem changed = YearOfKey(year.CostYearItemKey);
+			changed.Cost = 20.5m;
+			Db.Ok(changed.Update());
+			Assert.Equal(new[] { "2001=20.5" }, Years(item.CostItemKey));
+
+			Db.Ok(YearOfKey(year.CostYearItemKey).Delete());
+			Assert.Empty(Years(item.CostItemKey));
+		}
+
+		[Fact]
+		public void UpdatingACostToZeroClearsIt()
+		{
+			ICostItem item = NewItem();
+			ICostYearItem year = ServerApplication.NewComponent<ICostYearItem>();
+			year.CostItem.CostItemKey = item.CostItemKey;
+			year.Year = 2001;
+			year.Cost = 7m;
+			Db.Ok(year.Add());
+
+			ICostYearItem changed = YearOfKey(year.CostYearItemKey);
+			changed.Cost = 0m;
+			Db.Ok(changed.Update());
+
+			Assert.Equal(new[] { "2001=null" }, Years(item.CostItemKey));
+		}
+
+		[Fact]
+		public void AddingACostToAMissingCostItemIsRefused()
+		{
+			ICostItem item = NewItem();
+			Db.Ok(item.Delete());
+			ICostYearItem year = ServerApplication.NewComponent<ICostYearItem>();
+			year.CostItem.CostItemKey = item.CostItemKey;
+			year.Year = 2001;
+			year.Cost = 7m;
+
+			Result result = year.Add();
+
+			Assert.Contains(597146032252741L, Enumerable.Range(0, result.Count).Select(i => result[i].Code));
+			Assert.Empty(Years(item.CostItemKey));
+		}
+	}
+}
