@@ -7,21 +7,6 @@ namespace Welririx.AssetManagement.LCA.Tests
 {
 	public class AnalysisTests
 	{
-		private static ILifeCycleAnalysis Load(int analysisKey)
-		{
-			ILifeCycleAnalysis analysis = ServerApplication.NewComponent<ILifeCycleAnalysis>();
-			analysis.AnalysisKey = analysisKey;
-			Result result = analysis.LoadByKey();
-			Db.Ok(result);
-			Assert.False(result.IsNoDataFound);
-			return analysis;
-		}
-
-		private static long[] Codes(Result result)
-		{
-			return Enumerable.Range(0, result.Count).Select(i => result[i].Code).ToArray();
-		}
-
 		[Fact]
 		public void AddsLoadsUpdatesAndDeletesAnAnalysis()
 		{
@@ -31,7 +16,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			Db.Ok(analysis.Add());
 			Assert.True(analysis.AnalysisKey > 1);
 
-			ILifeCycleAnalysis loaded = Load(analysis.AnalysisKey);
+			ILifeCycleAnalysis loaded = Db.Load<ILifeCycleAnalysis>(a => a.AnalysisKey = analysis.AnalysisKey);
 			Assert.Equal(analysis.AnalysisName, loaded.AnalysisName);
 			Assert.Equal("First", loaded.Description);
 
@@ -54,12 +39,12 @@ namespace Welririx.AssetManagement.LCA.Tests
 			second.AnalysisName = first.AnalysisName;
 			Result added = second.Add();
 			Assert.False(added.IsSuccess);
-			Assert.Contains(597142034429963999L, Codes(added));
+			Assert.Contains(597142034429963999L, Db.Codes(added));
 
 			other.AnalysisName = first.AnalysisName;
 			Result updated = other.Update();
 			Assert.False(updated.IsSuccess);
-			Assert.Contains(597142034429963999L, Codes(updated));
+			Assert.Contains(597142034429963999L, Db.Codes(updated));
 
 			Assert.Equal(1, Db.Rows("SELECT 1 FROM assetmanagement_lca.lcanalysis WHERE analysisname = @p0", first.AnalysisName).Count);
 		}
@@ -74,7 +59,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 				.Cast<System.Data.DataRow>().Select(r => r[0]).ToArray();
 			Assert.Equal(2, itemKeys.Length);
 
-			Db.Ok(Load(analysis.AnalysisKey).Delete());
+			Db.Ok(Db.Load<ILifeCycleAnalysis>(a => a.AnalysisKey = analysis.AnalysisKey).Delete());
 
 			Assert.Equal(0, Db.Rows("SELECT 1 FROM assetmanagement_lca.scenario WHERE analysiskey = @p0", analysis.AnalysisKey).Count);
 			Assert.Equal(0, Db.Rows("SELECT 1 FROM assetmanagement_lca.costgroup WHERE scenariokey = @p0", scenario.ScenarioKey).Count);
@@ -92,8 +77,8 @@ namespace Welririx.AssetManagement.LCA.Tests
 			current.ExpireDate = DateTime.Today;
 			Db.Ok(current.Update());
 
-			Assert.False(Load(expired.AnalysisKey).IsEffective);
-			Assert.True(Load(current.AnalysisKey).IsEffective);
+			Assert.False(Db.Load<ILifeCycleAnalysis>(a => a.AnalysisKey = expired.AnalysisKey).IsEffective);
+			Assert.True(Db.Load<ILifeCycleAnalysis>(a => a.AnalysisKey = current.AnalysisKey).IsEffective);
 			Assert.True(Db.NewAnalysis().IsEffective);
 		}
 
@@ -105,7 +90,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			IScenario b = Db.NewScenario(analysis: analysis);
 			Db.NewScenario();
 
-			IScenarioCollection scenarios = Load(analysis.AnalysisKey).Scenarios;
+			IScenarioCollection scenarios = Db.Load<ILifeCycleAnalysis>(a => a.AnalysisKey = analysis.AnalysisKey).Scenarios;
 			Assert.Equal(new[] { a.ScenarioKey, b.ScenarioKey }, scenarios.Cast<IScenario>().Select(s => s.ScenarioKey).OrderBy(k => k));
 		}
 	}

@@ -9,16 +9,6 @@ namespace Welririx.AssetManagement.LCA.Tests
 	{
 		private const long DuplicateGroupName = 59714405180297999L;
 
-		/// <summary>A new unsaved group of the scenario with the name and order.</summary>
-		private static ICostGroup NewGroup(IScenario scenario, string name, int order)
-		{
-			ICostGroup group = ServerApplication.NewComponent<ICostGroup>();
-			group.Scenario.ScenarioKey = scenario.ScenarioKey;
-			group.GroupName = name;
-			group.Order = order;
-			return group;
-		}
-
 		/// <summary>"name:order" of the scenario's groups as the database holds them, in Order.</summary>
 		private static string[] GroupsInDb(IScenario scenario)
 		{
@@ -26,39 +16,25 @@ namespace Welririx.AssetManagement.LCA.Tests
 				.Cast<DataRow>().Select(r => r["groupname"] + ":" + r["orderno"]).ToArray();
 		}
 
-		/// <summary>The codes of the result's entries that are not success.</summary>
-		private static long[] Codes(Result result)
-		{
-			return Enumerable.Range(0, result.Count).Select(i => result[i]).Where(e => e.Code != 0).Select(e => e.Code).ToArray();
-		}
-
-		private static ICostGroup LoadGroup(int key)
-		{
-			ICostGroup group = ServerApplication.NewComponent<ICostGroup>();
-			group.CostGroupKey = key;
-			Db.Ok(group.LoadByKey());
-			return group;
-		}
-
 		// Job 9: add, update and delete a group of a scenario.
 		[Fact]
 		public void AddsUpdatesAndDeletesGroup()
 		{
 			IScenario scenario = Db.NewScenario();
-			ICostGroup group = NewGroup(scenario, "Maintenance", 1);
+			ICostGroup group = Db.NewGroup(scenario, "Maintenance", 1);
 			group.Description = "Yearly upkeep";
 			Db.Ok(group.Add());
 			Assert.True(group.CostGroupKey > 1);
 			Assert.Equal(new[] { "Maintenance:1" }, GroupsInDb(scenario));
 
-			ICostGroup loaded = LoadGroup(group.CostGroupKey);
+			ICostGroup loaded = Db.Load<ICostGroup>(g => g.CostGroupKey = group.CostGroupKey);
 			loaded.GroupName = "Repairs";
 			Db.Ok(loaded.Update());
 			DataRow row = Db.Rows("SELECT groupname, description FROM assetmanagement_lca.costgroup WHERE costgroupkey = @p0", group.CostGroupKey)[0];
 			Assert.Equal("Repairs", row["groupname"]);
 			Assert.Equal("Yearly upkeep", row["description"]);
 
-			Db.Ok(LoadGroup(group.CostGroupKey).Delete());
+			Db.Ok(Db.Load<ICostGroup>(g => g.CostGroupKey = group.CostGroupKey).Delete());
 			Assert.Empty(GroupsInDb(scenario));
 		}
 
@@ -67,27 +43,27 @@ namespace Welririx.AssetManagement.LCA.Tests
 		public void RefusesGroupNameUsedInSameScenarioOnly()
 		{
 			IScenario scenario = Db.NewScenario();
-			ICostGroup first = NewGroup(scenario, "Energy", 1);
+			ICostGroup first = Db.NewGroup(scenario, "Energy", 1);
 			Db.Ok(first.Add());
-			ICostGroup second = NewGroup(scenario, "Water", 2);
+			ICostGroup second = Db.NewGroup(scenario, "Water", 2);
 			Db.Ok(second.Add());
 
-			Result added = NewGroup(scenario, "Energy", 3).Add();
+			Result added = Db.NewGroup(scenario, "Energy", 3).Add();
 			Assert.False(added.IsSuccess);
-			Assert.Equal(new[] { DuplicateGroupName }, Codes(added));
+			Assert.Equal(new[] { DuplicateGroupName }, Db.Codes(added));
 			Assert.Contains("A cost group with this name already exists in the scenario.", added.ToString());
 
-			ICostGroup renamed = LoadGroup(second.CostGroupKey);
+			ICostGroup renamed = Db.Load<ICostGroup>(g => g.CostGroupKey = second.CostGroupKey);
 			renamed.GroupName = "Energy";
-			Assert.Equal(new[] { DuplicateGroupName }, Codes(renamed.Update()));
+			Assert.Equal(new[] { DuplicateGroupName }, Db.Codes(renamed.Update()));
 			Assert.Equal(new[] { "Energy:1", "Water:2" }, GroupsInDb(scenario));
 
-			ICostGroup own = LoadGroup(first.CostGroupKey);
+			ICostGroup own = Db.Load<ICostGroup>(g => g.CostGroupKey = first.CostGroupKey);
 			own.Description = "Power and gas";
 			Db.Ok(own.Update());
 
 			IScenario other = Db.NewScenario();
-			Db.Ok(NewGroup(other, "Energy", 1).Add());
+			Db.Ok(Db.NewGroup(other, "Energy", 1).Add());
 			Assert.Equal(new[] { "Energy:1" }, GroupsInDb(other));
 		}
 
@@ -99,14 +75,14 @@ namespace Welririx.AssetManagement.LCA.Tests
 			int[] keys = new int[4];
 			for (int i = 0; i < 4; i++)
 			{
-				ICostGroup group = NewGroup(scenario, "G" + (i + 1), i + 1);
+				ICostGroup group = Db.NewGroup(scenario, "G" + (i + 1), i + 1);
 				Db.Ok(group.Add());
 				keys[i] = group.CostGroupKey;
 			}
 			IScenario other = Db.NewScenario();
-			Db.Ok(NewGroup(other, "Other", 3).Add());
+			Db.Ok(Db.NewGroup(other, "Other", 3).Add());
 
-			Db.Ok(LoadGroup(keys[1]).Delete());
+			Db.Ok(Db.Load<ICostGroup>(g => g.CostGroupKey = keys[1]).Delete());
 
 			Assert.Equal(new[] { "G1:1", "G3:2", "G4:3" }, GroupsInDb(scenario));
 			Assert.Equal(new[] { "Other:3" }, GroupsInDb(other));
@@ -118,17 +94,17 @@ namespace Welririx.AssetManagement.LCA.Tests
 		public void DeleteIsUndoneWhenRenumberingFails()
 		{
 			IScenario scenario = Db.NewScenario();
-			ICostGroup first = NewGroup(scenario, "G1", 1);
+			ICostGroup first = Db.NewGroup(scenario, "G1", 1);
 			Db.Ok(first.Add());
-			Db.Ok(NewGroup(scenario, "G2", 2).Add());
+			Db.Ok(Db.NewGroup(scenario, "G2", 2).Add());
 			// Two later groups with one name (which the module itself would refuse) make the
 			// renumbering update fail its name check.
 			Db.Rows("INSERT INTO assetmanagement_lca.costgroup (scenariokey, groupname, orderno) VALUES (@p0, 'G2', 3) RETURNING costgroupkey", scenario.ScenarioKey);
 
-			Result deleted = LoadGroup(first.CostGroupKey).Delete();
+			Result deleted = Db.Load<ICostGroup>(g => g.CostGroupKey = first.CostGroupKey).Delete();
 
 			Assert.False(deleted.IsSuccess);
-			Assert.Contains(DuplicateGroupName, Codes(deleted));
+			Assert.Contains(DuplicateGroupName, Db.Codes(deleted));
 			Assert.Equal(new[] { "G1:1", "G2:2", "G2:3" }, GroupsInDb(scenario));
 		}
 
@@ -138,7 +114,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 		{
 			IScenario scenario = Db.NewScenario(2010, 3);
 			Db.Ok(scenario.AddNewCostGroup(Db.NewTemplate("Labour", "Parts")));
-			ICostGroup group = LoadGroup(Db.Rows("SELECT costgroupkey FROM assetmanagement_lca.costgroup WHERE scenariokey = @p0", scenario.ScenarioKey)[0].Field<int>(0));
+			ICostGroup group = Db.Load<ICostGroup>(g => g.CostGroupKey = Db.Rows("SELECT costgroupkey FROM assetmanagement_lca.costgroup WHERE scenariokey = @p0", scenario.ScenarioKey)[0].Field<int>(0));
 			SetCost(group, CostItemType.Projected, "Labour", 2012, 100m);
 			SetCost(group, CostItemType.Projected, "Labour", 2010, 40.5m);
 			SetCost(group, CostItemType.Projected, "Parts", 2010, 9.25m);

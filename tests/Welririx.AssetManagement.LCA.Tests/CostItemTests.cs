@@ -11,11 +11,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 		/// <summary>A saved cost group of a new scenario 2000-2005.</summary>
 		private static ICostGroup NewGroup()
 		{
-			IScenario scenario = Db.NewScenario(2000, 6);
-			ICostGroup group = ServerApplication.NewComponent<ICostGroup>();
-			group.Scenario.ScenarioKey = scenario.ScenarioKey;
-			group.GroupName = Db.Unique("Group");
-			group.Order = 1;
+			ICostGroup group = Db.NewGroup(Db.NewScenario(2000, 6), Db.Unique("Group"), 1);
 			Db.Ok(group.Add());
 			return group;
 		}
@@ -48,12 +44,6 @@ namespace Welririx.AssetManagement.LCA.Tests
 				items.Add(item[1] + " " + item[2] + " " + item[3] + ":" + string.Concat(years.Select(y => " " + y)));
 			}
 			return items;
-		}
-
-		/// <summary>The codes of the result's entries other than success (0).</summary>
-		private static long[] Codes(Result result)
-		{
-			return Enumerable.Range(0, result.Count).Select(i => result[i].Code).Where(c => c != 0).ToArray();
 		}
 
 		[Fact]
@@ -153,9 +143,9 @@ namespace Welririx.AssetManagement.LCA.Tests
 			parts.Name = "Labour";
 			Result renamed = parts.UpdateProjectedCostItem();
 
-			Assert.Equal(new[] { 597141071209833L }, Codes(noGroup));
-			Assert.Equal(new[] { 59714107120983998L }, Codes(sameName));
-			Assert.Equal(new[] { 59714107120983998L }, Codes(renamed));
+			Assert.Equal(new[] { 597141071209833L }, Db.Codes(noGroup));
+			Assert.Equal(new[] { 59714107120983998L }, Db.Codes(sameName));
+			Assert.Equal(new[] { 59714107120983998L }, Db.Codes(renamed));
 			Assert.Equal(new[] { "1 Labour 1: 2000=0", "1 Parts 2: 2000=0", "2 Labour 1: 2000=10", "2 Parts 2: 2000=5" }, Items(group));
 		}
 
@@ -172,7 +162,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 
 			Result result = item.AddProjectedCostItem();
 
-			Assert.Contains((long)ResultCode.ComponentErrorInvalidRecord, Codes(result));
+			Assert.Contains((long)ResultCode.ComponentErrorInvalidRecord, Db.Codes(result));
 			Assert.Empty(Items(group));
 		}
 	}

@@ -10,11 +10,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 		/// <summary>A saved projected cost item without years, in a new group of a new scenario.</summary>
 		private static ICostItem NewItem()
 		{
-			IScenario scenario = Db.NewScenario(2000, 6);
-			ICostGroup group = ServerApplication.NewComponent<ICostGroup>();
-			group.Scenario.ScenarioKey = scenario.ScenarioKey;
-			group.GroupName = Db.Unique("Group");
-			group.Order = 1;
+			ICostGroup group = Db.NewGroup(Db.NewScenario(2000, 6), Db.Unique("Group"), 1);
 			Db.Ok(group.Add());
 			ICostItem item = ServerApplication.NewComponent<ICostItem>();
 			item.CostGroup.CostGroupKey = group.CostGroupKey;

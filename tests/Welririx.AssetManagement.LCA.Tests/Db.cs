@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Linq;
 using Welririx.AssetManagement.LCA;
 using Welririx.Core;
+using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Xunit;
 
@@ -26,6 +28,23 @@ namespace Welririx.AssetManagement.LCA.Tests
 		public static void Ok(Result result)
 		{
 			Assert.True(result.IsSuccess, result.ToString());
+		}
+
+		/// <summary>The codes of the result's entries other than success (0).</summary>
+		public static long[] Codes(Result result)
+		{
+			return Enumerable.Range(0, result.Count).Select(i => result[i].Code).Where(c => c != 0).ToArray();
+		}
+
+		/// <summary>A fresh component of the key, loaded from the database.</summary>
+		public static T Load<T>(Action<T> setKey) where T : class, IComponent
+		{
+			T component = ServerApplication.NewComponent<T>();
+			setKey(component);
+			Result result = component.LoadByKey();
+			Ok(result);
+			Assert.False(result.IsNoDataFound);
+			return component;
 		}
 
 		/// <summary>Rows of a query run on the session's connection.</summary>
@@ -62,6 +81,16 @@ namespace Welririx.AssetManagement.LCA.Tests
 			scenario.DiscountRate = discountRate;
 			Ok(scenario.Add());
 			return scenario;
+		}
+
+		/// <summary>A new unsaved group of the scenario with the name and order.</summary>
+		public static ICostGroup NewGroup(IScenario scenario, string name, int order)
+		{
+			ICostGroup group = ServerApplication.NewComponent<ICostGroup>();
+			group.Scenario.ScenarioKey = scenario.ScenarioKey;
+			group.GroupName = name;
+			group.Order = order;
+			return group;
 		}
 
 		/// <summary>A saved group template with item templates of the given names, in that order.</summary>

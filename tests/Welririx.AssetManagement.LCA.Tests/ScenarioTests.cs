@@ -11,21 +11,6 @@ namespace Welririx.AssetManagement.LCA.Tests
 	{
 		private const string ItemRowsSql = "SELECT i.costitemtype, i.name, i.orderno, y.itemyear, COALESCE(y.totcst, 0) FROM assetmanagement_lca.costyearitem y JOIN assetmanagement_lca.costitem i ON i.costitemkey = y.costitemkey JOIN assetmanagement_lca.costgroup g ON g.costgroupkey = i.costgroupkey WHERE g.scenariokey = @p0 ORDER BY g.orderno, i.orderno, i.costitemtype, y.itemyear";
 
-		private static IScenario Load(int scenarioKey)
-		{
-			IScenario scenario = ServerApplication.NewComponent<IScenario>();
-			scenario.ScenarioKey = scenarioKey;
-			Result result = scenario.LoadByKey();
-			Db.Ok(result);
-			Assert.False(result.IsNoDataFound);
-			return scenario;
-		}
-
-		private static long[] Codes(Result result)
-		{
-			return Enumerable.Range(0, result.Count).Select(i => result[i].Code).ToArray();
-		}
-
 		private static string Message(Result result, long code)
 		{
 			return Enumerable.Range(0, result.Count).Select(i => result[i]).Single(e => e.Code == code).Message;
@@ -34,7 +19,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 		/// <summary>Sets every year row of every item of the scenario to cost(type, year).</summary>
 		private static void SetCosts(IScenario scenario, Func<CostItemType, int, decimal> cost)
 		{
-			foreach (ICostGroup group in Load(scenario.ScenarioKey).CostGroups)
+			foreach (ICostGroup group in Db.Load<IScenario>(s => s.ScenarioKey = scenario.ScenarioKey).CostGroups)
 				foreach (ICostItem item in group.CostItems)
 					for (int year = scenario.StartYear; year <= scenario.EndYear; year++)
 						Db.Ok(item.LoadAndSetCost(year, cost(item.CostItemType, year)));
@@ -81,7 +66,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			Result result = scenario.Add();
 			Assert.False(result.IsSuccess);
 			Assert.Equal(new[] { 59714424663611994L, 59714424663611995L, 59714424663611996L, 59714424663611998L, 59714424663611999L },
-				Codes(result).Where(c => c != 0).OrderBy(c => c));
+				Db.Codes(result).OrderBy(c => c));
 			Assert.Equal("The start year must be between 1 and 3000.", Message(result, 59714424663611998L));
 			Assert.Equal("The number of scenario years must be between 1 and 1000.", Message(result, 59714424663611999L));
 			Assert.Equal("The NPV year must be between 1 and 3000.", Message(result, 59714424663611994L));
@@ -96,7 +81,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			scenario.DiscountRate = 0;
 			scenario.DefaultCostIncrease = 0;
 			Assert.Equal(new[] { 59714424663611994L, 59714424663611998L, 59714424663611999L },
-				Codes(scenario.ValidateScenario()).Where(c => c != 0).OrderBy(c => c));
+				Db.Codes(scenario.ValidateScenario()).OrderBy(c => c));
 
 			// The bounds themselves are allowed.
 			scenario.StartYear = 3000;
@@ -122,7 +107,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			sameAnalysis.NPVYear = 2010;
 			Result refused = sameAnalysis.Add();
 			Assert.False(refused.IsSuccess);
-			Assert.Contains(59714424663611997L, Codes(refused));
+			Assert.Contains(59714424663611997L, Db.Codes(refused));
 			Assert.Equal("A scenario with this name already exists in the analysis.", Message(refused, 59714424663611997L));
 
 			sameAnalysis.Analysis.AnalysisKey = Db.NewAnalysis().AnalysisKey;
@@ -133,13 +118,13 @@ namespace Welririx.AssetManagement.LCA.Tests
 		[Fact]
 		public void UpdatesAScenario()
 		{
-			IScenario scenario = Load(Db.NewScenario().ScenarioKey);
+			IScenario scenario = Db.Load<IScenario>(s => s.ScenarioKey = Db.NewScenario().ScenarioKey);
 			scenario.Description = "Changed";
 			scenario.NPVYear = 2012;
 			scenario.DiscountRate = 3.75m;
 			Db.Ok(scenario.Update());
 
-			IScenario loaded = Load(scenario.ScenarioKey);
+			IScenario loaded = Db.Load<IScenario>(s => s.ScenarioKey = scenario.ScenarioKey);
 			Assert.Equal("Changed", loaded.Description);
 			Assert.Equal(2012, loaded.NPVYear);
 			Assert.Equal(3.75m, loaded.DiscountRate);
@@ -155,7 +140,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			Db.Ok(scenario.AddNewCostGroup(Db.NewTemplate("Labour")));
 			SetCosts(scenario, (type, year) => (int)type * 1000 + year - 2000);
 
-			IScenario loaded = Load(scenario.ScenarioKey);
+			IScenario loaded = Db.Load<IScenario>(s => s.ScenarioKey = scenario.ScenarioKey);
 			loaded.StartYear = newStart;
 			loaded.ScenarioYears = newYears;
 			Db.Ok(loaded.Update());
@@ -175,7 +160,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			object[] itemKeys = Db.Rows("SELECT i.costitemkey FROM assetmanagement_lca.costitem i JOIN assetmanagement_lca.costgroup g ON g.costgroupkey = i.costgroupkey WHERE g.scenariokey = @p0", scenario.ScenarioKey)
 				.Cast<DataRow>().Select(r => r[0]).ToArray();
 
-			Db.Ok(Load(scenario.ScenarioKey).Delete());
+			Db.Ok(Db.Load<IScenario>(s => s.ScenarioKey = scenario.ScenarioKey).Delete());
 
 			Assert.Equal(0, Db.Rows("SELECT 1 FROM assetmanagement_lca.scenario WHERE scenariokey = @p0", scenario.ScenarioKey).Count);
 			Assert.Equal(0, Db.Rows("SELECT 1 FROM assetmanagement_lca.costgroup WHERE scenariokey = @p0", scenario.ScenarioKey).Count);
@@ -211,7 +196,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			SetCosts(original, (type, year) => type == CostItemType.Projected ? year - 2000 : 0);
 			string newName = Db.Unique("Clone");
 
-			Db.Ok(Load(original.ScenarioKey).CloneScenario(newName));
+			Db.Ok(Db.Load<IScenario>(s => s.ScenarioKey = original.ScenarioKey).CloneScenario(newName));
 
 			DataRowCollection clones = Db.Rows("SELECT scenariokey, startyear, scenarioyears, npvyear, discountrate FROM assetmanagement_lca.scenario WHERE analysiskey = @p0 AND scenarioname = @p1", original.Analysis.AnalysisKey, newName);
 			Assert.Single(clones);
@@ -233,7 +218,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			SetCosts(original, (type, year) => (int)type * 1000 + year - 2000);
 			string newName = Db.Unique("Clone");
 
-			Db.Ok(Load(original.ScenarioKey).CloneScenario(newName));
+			Db.Ok(Db.Load<IScenario>(s => s.ScenarioKey = original.ScenarioKey).CloneScenario(newName));
 
 			int cloneKey = (int)Db.Rows("SELECT scenariokey FROM assetmanagement_lca.scenario WHERE scenarioname = @p0", newName)[0][0];
 			Assert.Equal(new[] { "1 Labour 2010 0", "1 Labour 2011 0", "2 Labour 2010 2010", "2 Labour 2011 2011" }, ItemRows(cloneKey));
@@ -248,10 +233,10 @@ namespace Welririx.AssetManagement.LCA.Tests
 			Db.Ok(original.AddNewCostGroup(Db.NewTemplate("Labour")));
 			IScenario other = Db.NewScenario(analysis: analysis);
 
-			Result result = Load(original.ScenarioKey).CloneScenario(other.ScenarioName);
+			Result result = Db.Load<IScenario>(s => s.ScenarioKey = original.ScenarioKey).CloneScenario(other.ScenarioName);
 
 			Assert.False(result.IsSuccess);
-			Assert.Contains(59714424663611997L, Codes(result));
+			Assert.Contains(59714424663611997L, Db.Codes(result));
 			Assert.Equal(2, Db.Rows("SELECT 1 FROM assetmanagement_lca.scenario WHERE analysiskey = @p0", analysis.AnalysisKey).Count);
 			Assert.Equal(1, Db.Rows("SELECT 1 FROM assetmanagement_lca.costgroup g JOIN assetmanagement_lca.scenario s ON s.scenariokey = g.scenariokey WHERE s.analysiskey = @p0", analysis.AnalysisKey).Count);
 		}
@@ -264,7 +249,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			Db.Ok(scenario.AddNewCostGroup(Db.NewTemplate("Fuel")));
 			SetCosts(scenario, (type, year) => type == CostItemType.Projected ? 100.5m + year - 2010 : 10);
 
-			Db.Ok(Load(scenario.ScenarioKey).GetCostSummary(out DataSet summary));
+			Db.Ok(Db.Load<IScenario>(s => s.ScenarioKey = scenario.ScenarioKey).GetCostSummary(out DataSet summary));
 
 			string[] rows = summary.Tables[0].Rows.Cast<DataRow>()
 				.Select(r => $"{Converter.ConvertToDecimal(r[0])} {Converter.ConvertToDecimal(r[1])} {r[2]}").ToArray();

@@ -7,12 +7,6 @@ namespace Welririx.AssetManagement.LCA.Tests
 {
 	public class TemplateTests
 	{
-		/// <summary>The codes of the result's entries that are not success.</summary>
-		private static long[] Codes(Result result)
-		{
-			return Enumerable.Range(0, result.Count).Select(i => result[i]).Where(e => e.Code != 0).Select(e => e.Code).ToArray();
-		}
-
 		/// <summary>"name:order" of the template's item templates as the database holds them, in Order.</summary>
 		private static string[] ItemsInDb(int templateKey)
 		{
@@ -23,14 +17,6 @@ namespace Welririx.AssetManagement.LCA.Tests
 		private static int TemplatesNamed(string name)
 		{
 			return Db.Rows("SELECT 1 FROM assetmanagement_lca.costgrouptemplate WHERE groupname = @p0", name).Count;
-		}
-
-		private static ICostGroupTemplate LoadTemplate(int key)
-		{
-			ICostGroupTemplate template = ServerApplication.NewComponent<ICostGroupTemplate>();
-			template.CostGroupTemplateKey = key;
-			Db.Ok(template.LoadByKey());
-			return template;
 		}
 
 		/// <summary>A new unsaved template with the name.</summary>
@@ -59,12 +45,12 @@ namespace Welririx.AssetManagement.LCA.Tests
 			Assert.True(key > 1);
 			Assert.Equal(new[] { "Labour:1", "Parts:2" }, ItemsInDb(key));
 
-			ICostGroupTemplate loaded = LoadTemplate(key);
+			ICostGroupTemplate loaded = Db.Load<ICostGroupTemplate>(t => t.CostGroupTemplateKey = key);
 			loaded.Description = "Pump station and mains";
 			Db.Ok(loaded.Update());
 			Assert.Equal("Pump station and mains", Db.Rows("SELECT description FROM assetmanagement_lca.costgrouptemplate WHERE costgrouptemplatekey = @p0", key)[0][0]);
 
-			Db.Ok(LoadTemplate(key).Delete());
+			Db.Ok(Db.Load<ICostGroupTemplate>(t => t.CostGroupTemplateKey = key).Delete());
 			Assert.Equal(0, TemplatesNamed(name));
 			Assert.Empty(ItemsInDb(key));
 		}
@@ -82,17 +68,17 @@ namespace Welririx.AssetManagement.LCA.Tests
 			item.ItemName = Db.Unique("Fuel");
 			item.Order = 1;
 			Result added = copy.Add();
-			Assert.Equal(new[] { Welririx.Core.Metadata.IDS.Meta.LCACostGroupTemplateAlreadyDefined }, Codes(added));
+			Assert.Equal(new[] { Welririx.Core.Metadata.IDS.Meta.LCACostGroupTemplateAlreadyDefined }, Db.Codes(added));
 			Assert.Contains("A cost group template with this name already exists.", added.ToString());
 			Assert.Equal(1, TemplatesNamed(first.GroupName));
 			Assert.Empty(Db.Rows("SELECT 1 FROM assetmanagement_lca.costitemtemplate WHERE itemname = @p0", item.ItemName));
 
-			ICostGroupTemplate renamed = LoadTemplate(second.CostGroupTemplateKey);
+			ICostGroupTemplate renamed = Db.Load<ICostGroupTemplate>(t => t.CostGroupTemplateKey = second.CostGroupTemplateKey);
 			renamed.GroupName = first.GroupName;
-			Assert.Equal(new[] { Welririx.Core.Metadata.IDS.Meta.LCACostGroupTemplateAlreadyDefined }, Codes(renamed.Update()));
+			Assert.Equal(new[] { Welririx.Core.Metadata.IDS.Meta.LCACostGroupTemplateAlreadyDefined }, Db.Codes(renamed.Update()));
 			Assert.Equal(1, TemplatesNamed(second.GroupName));
 
-			ICostGroupTemplate own = LoadTemplate(first.CostGroupTemplateKey);
+			ICostGroupTemplate own = Db.Load<ICostGroupTemplate>(t => t.CostGroupTemplateKey = first.CostGroupTemplateKey);
 			own.Description = "Staff";
 			Db.Ok(own.Update());
 		}
@@ -105,12 +91,12 @@ namespace Welririx.AssetManagement.LCA.Tests
 			string noName = Db.Unique("No name");
 			ICostGroupTemplate template = NewTemplate(noName);
 			((ICostItemTemplate)template.CostItems.NewChild()).Order = 1;
-			Assert.Equal(new[] { 597144289106771L }, Codes(template.Add()));
+			Assert.Equal(new[] { 597144289106771L }, Db.Codes(template.Add()));
 
 			string noOrder = Db.Unique("No order");
 			template = NewTemplate(noOrder);
 			((ICostItemTemplate)template.CostItems.NewChild()).ItemName = "Labour";
-			Assert.Equal(new[] { 597144289106772L }, Codes(template.Add()));
+			Assert.Equal(new[] { 597144289106772L }, Db.Codes(template.Add()));
 
 			Assert.Equal(0, TemplatesNamed(noName) + TemplatesNamed(noOrder));
 		}
@@ -119,7 +105,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 		[Fact]
 		public void FindsDuplicateItemIgnoringCase()
 		{
-			ICostGroupTemplate template = LoadTemplate(Db.NewTemplate("Labour", "Parts").CostGroupTemplateKey);
+			ICostGroupTemplate template = Db.Load<ICostGroupTemplate>(t => t.CostGroupTemplateKey = Db.NewTemplate("Labour", "Parts").CostGroupTemplateKey);
 			Assert.True(template.DuplicateItemExists("LABOUR"));
 			Assert.True(template.DuplicateItemExists("parts"));
 			Assert.False(template.DuplicateItemExists("Fuel"));
@@ -133,7 +119,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			int key = saved.CostGroupTemplateKey;
 			int removed = Db.Rows("SELECT costitemtemplatekey FROM assetmanagement_lca.costitemtemplate WHERE costgroupkey = @p0 AND itemname = 'B'", key)[0].Field<int>(0);
 
-			ICostGroupTemplate template = LoadTemplate(key);
+			ICostGroupTemplate template = Db.Load<ICostGroupTemplate>(t => t.CostGroupTemplateKey = key);
 			Db.Ok(template.RemoveCostItemTemplate(removed));
 			Assert.Equal(new[] { "A:1", "C:2", "D:3" }, ItemsInDb(key));
 
