@@ -477,7 +477,11 @@ namespace Welririx.Core.Business
 
 		#region Copy and clear
 
-		/// <summary>Takes the column values of a component of the same kind; without copyKeys the key stays empty, so the copy saves as a new row.</summary>
+		/// <summary>
+		/// Takes the column values of a component of the same kind; without copyKeys the key stays
+		/// empty, so the copy saves as a new row, and without copyLinks so do its foreign keys. The
+		/// module copies its children itself, so copyChildren copies none.
+		/// </summary>
 		public Result CopyFrom(IComponent source, bool copyKeys, bool copyChildren, bool copyLinks)
 		{
 			Component from = (Component)source;

@@ -85,6 +85,7 @@ namespace Welririx.Core.Business
 			return Load(null, operatives, null, true, true);
 		}
 
+		/// <summary>The rows that match the filters in the order of the sorts (paging: none, the module passes null).</summary>
 		public Result Load(object paging, DBOperativeCollection filters, DBOperativeCollection sorts, bool clearChildren, bool markLoaded)
 		{
 			DBParameterCollection parameters = new DBParameterCollection();

@@ -184,30 +184,35 @@ namespace Welririx.Core.Data
 			int index = m_savePoints.LastIndexOf(name);
 			if (index < 0)
 				return new Result((long)ResultCode.TransactionError, ResultSeverity.Error, "No open transaction " + name);
+			Result result = Result.Success;
 			try
 			{
 				if (!commit)
 					m_transaction.Rollback(name);
 				m_transaction.Release(name);
-				return Result.Success;
 			}
 			catch (Exception exc)
 			{
 				commit = false;
-				return new Result((long)ResultCode.TransactionError, ResultSeverity.Error, exc);
+				result = new Result((long)ResultCode.TransactionError, ResultSeverity.Error, exc);
 			}
-			finally
+			m_savePoints.RemoveRange(index, m_savePoints.Count - index);
+			if (m_savePoints.Count == 0)
 			{
-				m_savePoints.RemoveRange(index, m_savePoints.Count - index);
-				if (m_savePoints.Count == 0)
+				try
 				{
 					if (commit)
 						m_transaction.Commit();
 					else
 						m_transaction.Rollback();
-					m_transaction = null;
 				}
+				catch (Exception exc)
+				{
+					result += new Result((long)ResultCode.TransactionError, ResultSeverity.Error, exc);
+				}
+				m_transaction = null;
 			}
+			return result;
 		}
 
 		internal DataSet Execute(string sql, DBParameterCollection parameters)
