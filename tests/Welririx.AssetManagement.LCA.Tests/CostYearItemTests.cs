@@ -28,6 +28,16 @@ namespace Welririx.AssetManagement.LCA.Tests
 			return year;
 		}
 
+		/// <summary>A new unsaved row of the item for the year.</summary>
+		private static ICostYearItem NewYear(ICostItem item, int year, decimal cost)
+		{
+			ICostYearItem row = ServerApplication.NewComponent<ICostYearItem>();
+			row.CostItem.CostItemKey = item.CostItemKey;
+			row.Year = year;
+			row.Cost = cost;
+			return row;
+		}
+
 		/// <summary>"year=cost" for every row of the cost item, by year; NULL reads as "null".</summary>
 		private static string[] Years(int costItemKey)
 		{
@@ -39,10 +49,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 		public void AddUpdateAndDeleteAYearsCost()
 		{
 			ICostItem item = NewItem();
-			ICostYearItem year = ServerApplication.NewComponent<ICostYearItem>();
-			year.CostItem.CostItemKey = item.CostItemKey;
-			year.Year = 2001;
-			year.Cost = 12.345678m;
+			ICostYearItem year = NewYear(item, 2001, 12.345678m);
 
 			Db.Ok(year.Add());
 			Assert.Equal(new[] { "2001=12.3457" }, Years(item.CostItemKey));
@@ -60,10 +67,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 		public void UpdatingACostToZeroClearsIt()
 		{
 			ICostItem item = NewItem();
-			ICostYearItem year = ServerApplication.NewComponent<ICostYearItem>();
-			year.CostItem.CostItemKey = item.CostItemKey;
-			year.Year = 2001;
-			year.Cost = 7m;
+			ICostYearItem year = NewYear(item, 2001, 7m);
 			Db.Ok(year.Add());
 
 			ICostYearItem changed = YearOfKey(year.CostYearItemKey);
@@ -78,14 +82,11 @@ namespace Welririx.AssetManagement.LCA.Tests
 		{
 			ICostItem item = NewItem();
 			Db.Ok(item.Delete());
-			ICostYearItem year = ServerApplication.NewComponent<ICostYearItem>();
-			year.CostItem.CostItemKey = item.CostItemKey;
-			year.Year = 2001;
-			year.Cost = 7m;
+			ICostYearItem year = NewYear(item, 2001, 7m);
 
 			Result result = year.Add();
 
-			Assert.Contains(597146032252741L, Enumerable.Range(0, result.Count).Select(i => result[i].Code));
+			Assert.Contains(597146032252741L, Db.Codes(result));
 			Assert.Empty(Years(item.CostItemKey));
 		}
 	}
