@@ -1,7 +1,6 @@
 // Stand-in for the vendor framework Welririx.Core (not available): the filters and sorts of a load,
 // written by common ID and turned into a parameterised WHERE and ORDER BY on the loading table.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
@@ -119,7 +118,7 @@ namespace Welririx.Core.Data
 	}
 
 	/// <summary>The filters (and sorts) of a load; all joined with AND unless a nest says otherwise.</summary>
-	public class DBOperativeCollection : IEnumerable<DBOperative>
+	public class DBOperativeCollection
 	{
 		private static readonly Dictionary<ExpressionType, ComparisonOperator> s_operators = new Dictionary<ExpressionType, ComparisonOperator>
 		{
@@ -172,16 +171,6 @@ namespace Welririx.Core.Data
 		internal IEnumerable<string> OrderBy(SchemaTable table)
 		{
 			return m_operatives.Select(o => o.OrderBy(table)).Where(o => o != null);
-		}
-
-		public IEnumerator<DBOperative> GetEnumerator()
-		{
-			return m_operatives.GetEnumerator();
-		}
-
-		IEnumerator IEnumerable.GetEnumerator()
-		{
-			return GetEnumerator();
 		}
 	}
 }
