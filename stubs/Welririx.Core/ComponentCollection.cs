@@ -94,8 +94,14 @@ namespace Welririx.Core.Business
 			return LoadRows(filters.Where(table, parameters, Concatinator.And), parameters, orderBy, clearChildren, markLoaded);
 		}
 
+		/// <summary>Reads the rows into children; a table with a null record leaves its key 1 out.</summary>
 		private Result LoadRows(string where, DBParameterCollection parameters, IEnumerable<string> orderBy, bool clearChildren = true, bool markLoaded = true)
 		{
+			if (Schema.HasNullRec)
+			{
+				parameters.Add(new DBParameter("@nullKey", 1));
+				where = (where == null ? "" : "(" + where + ") AND ") + KeyColumn + " <> @nullKey";
+			}
 			Result result = Select(where, parameters, orderBy, "", out DataTable rows);
 			if (!result.IsSuccess)
 				return result;

@@ -55,6 +55,20 @@ namespace Welririx.AssetManagement.LCA.Tests
 			Assert.Empty(ItemsInDb(key));
 		}
 
+		// Listing every template leaves out the table's null record (key 1).
+		[Fact]
+		public void ListsSavedTemplatesWithoutTheNullRecord()
+		{
+			int first = Db.NewTemplate("Labour").CostGroupTemplateKey;
+			int second = Db.NewTemplate("Parts").CostGroupTemplateKey;
+			ICostGroupTemplateCollection templates = ServerApplication.NewComponent<ICostGroupTemplateCollection>();
+			Db.Ok(templates.Load());
+			int[] keys = templates.Cast<ICostGroupTemplate>().Select(t => t.CostGroupTemplateKey).ToArray();
+			Assert.Contains(first, keys);
+			Assert.Contains(second, keys);
+			Assert.DoesNotContain(1, keys);
+		}
+
 		// Job 17: a name used by another template is refused on add (nothing is saved) and on update;
 		// a template keeps its own name on update.
 		[Fact]
