@@ -164,10 +164,9 @@ namespace Welririx.AssetManagement.LCA
 
 					try
 					{
-						// This assignment replaces the result, so a failure from
-						// SyncronizeCostGroups above is not carried forward once UpdateInternal
-						// succeeds.
-						result = this.UpdateInternal();
+						// Added to the result, so a failure from SyncronizeCostGroups above rolls
+						// the update back.
+						result += this.UpdateInternal();
 
 						if (result.IsSuccess)
 						{
@@ -209,7 +208,8 @@ namespace Welririx.AssetManagement.LCA
             int originalStartYear = originalScenario.StartYear;
             int originalEndYear = originalScenario.EndYear;
             
-            result += this.BeginTransaction("UpdateScenarioCosts");
+            if (result.IsSuccess)
+                result += this.BeginTransaction("UpdateScenarioCosts");
 
             if (result.IsSuccess)
 			{
@@ -245,7 +245,8 @@ namespace Welririx.AssetManagement.LCA
 
 			result += this.LoadByKey();
 
-			result += this.BeginTransaction("CloneScenario");
+			if (result.IsSuccess)
+				result += this.BeginTransaction("CloneScenario");
 
 			if (result.IsSuccess)
 			{

@@ -152,6 +152,21 @@ namespace Welririx.AssetManagement.LCA.Tests
 		}
 
 		[Fact]
+		public void UpdateFailsAndKeepsTheYearsWhenAnItemCannotBeRealigned()
+		{
+			IScenario scenario = Db.NewScenario(2010, 6);
+			Db.Ok(scenario.AddNewCostGroup(Db.NewTemplate("Labour")));
+			IScenario loaded = Db.Load<IScenario>(s => s.ScenarioKey = scenario.ScenarioKey);
+			ICostItem item = loaded.CostGroups.Cast<ICostGroup>().Single().CostItems.Cast<ICostItem>().First();
+			// Another user deletes the item after this scenario's groups were read.
+			Db.Ok(Db.Load<ICostItem>(i => i.CostItemKey = item.CostItemKey).Delete());
+
+			loaded.ScenarioYears = 8;
+			Assert.False(loaded.Update().IsSuccess);
+			Assert.Equal(6, Db.Load<IScenario>(s => s.ScenarioKey = scenario.ScenarioKey).ScenarioYears);
+		}
+
+		[Fact]
 		public void DeletesAScenarioWithItsGroupsItemsAndYears()
 		{
 			IScenario scenario = Db.NewScenario();
