@@ -148,6 +148,9 @@ namespace Welririx.AssetManagement.LCA
 
             
             status += DataServices.ExecSQL( analysis.GetProvider(), sql, parameters, out resultsTable );
+            // On failure or no table the list stays empty and the status is returned.
+            if ( !status.IsSuccess || resultsTable == null || resultsTable.Tables.Count == 0 )
+                return status;
             // Keyed on SCENARIOKEY, column 1, so each scenario's total can be found with Rows.Find
             // below.
             resultsTable.Tables[ 0 ].PrimaryKey = new DataColumn[] { resultsTable.Tables[ 0 ].Columns[ 1 ] };
