@@ -195,9 +195,16 @@ namespace Welririx.AssetManagement.LCA
 			  result += BeginTransaction("UpdateItemCosts");
 			  if (result.IsSuccess)
 			  {
-				  foreach (ICostItem costItem in CostItems)
+				  try
 				  {
-					  result += costItem.SyncronizeCostItem(newStartYear, newEndYear, oldStartYear, oldEndYear);
+					  foreach (ICostItem costItem in CostItems)
+					  {
+						  result += costItem.SyncronizeCostItem(newStartYear, newEndYear, oldStartYear, oldEndYear);
+					  }
+				  }
+				  catch (Exception x)
+				  {
+					  result = result.Add(new Result(2032L, ResultSeverity.Error, x));
 				  }
 
 				  if (result.IsSuccess)
