@@ -16,7 +16,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 				.Cast<DataRow>().Select(r => r["groupname"] + ":" + r["orderno"]).ToArray();
 		}
 
-		// Job 9: add, update and delete a group of a scenario.
+		// Add, update and delete a group of a scenario.
 		[Fact]
 		public void AddsUpdatesAndDeletesGroup()
 		{
@@ -38,7 +38,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			Assert.Empty(GroupsInDb(scenario));
 		}
 
-		// Job 9: a name is refused only when another group of the same scenario has it, on add and on update.
+		// A name is refused only when another group of the same scenario has it, on add and on update.
 		[Fact]
 		public void RefusesGroupNameUsedInSameScenarioOnly()
 		{
@@ -67,7 +67,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			Assert.Equal(new[] { "Energy:1" }, GroupsInDb(other));
 		}
 
-		// Job 9: deleting a group moves the later groups of its scenario (and no other) up one place.
+		// Deleting a group moves the later groups of its scenario (and no other) up one place.
 		[Fact]
 		public void DeleteMovesLaterGroupsOfScenarioUp()
 		{
@@ -88,7 +88,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			Assert.Equal(new[] { "Other:3" }, GroupsInDb(other));
 		}
 
-		// Job 9: the renumbering runs inside the delete's transaction; when a later group cannot be
+		// The renumbering runs inside the delete's transaction; when a later group cannot be
 		// updated, the delete is undone and the orders stay as they were.
 		[Fact]
 		public void DeleteIsUndoneWhenRenumberingFails()
@@ -108,7 +108,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			Assert.Equal(new[] { "G1:1", "G2:2", "G2:3" }, GroupsInDb(scenario));
 		}
 
-		// Job 10: the group's costs of one type, per year in ascending order or as one grand total.
+		// The group's costs of one type, per year in ascending order or as one grand total.
 		[Fact]
 		public void SumsGroupCostsOfTypeByYearOrInTotal()
 		{

@@ -27,7 +27,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			return template;
 		}
 
-		// Job 17: a group template is added with its item templates in one save, updated and deleted with them.
+		// A group template is added with its item templates in one save, updated and deleted with them.
 		[Fact]
 		public void AddsTemplateWithItemsThenUpdatesAndDeletesIt()
 		{
@@ -69,7 +69,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			Assert.DoesNotContain(1, keys);
 		}
 
-		// Job 17: a name used by another template is refused on add (nothing is saved) and on update;
+		// A name used by another template is refused on add (nothing is saved) and on update;
 		// a template keeps its own name on update.
 		[Fact]
 		public void RefusesTemplateNameUsedByAnotherTemplate()
@@ -97,7 +97,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			Db.Ok(own.Update());
 		}
 
-		// Job 17: every item template needs a name and an order of at least 1; a bad item refuses the
+		// Every item template needs a name and an order of at least 1; a bad item refuses the
 		// whole template.
 		[Fact]
 		public void RefusesTemplateWithItemLackingNameOrOrder()
@@ -115,7 +115,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			Assert.Equal(0, TemplatesNamed(noName) + TemplatesNamed(noOrder));
 		}
 
-		// Job 18: an item name is found among the template's item templates whatever its case.
+		// An item name is found among the template's item templates whatever its case.
 		[Fact]
 		public void FindsDuplicateItemIgnoringCase()
 		{
@@ -125,7 +125,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			Assert.False(template.DuplicateItemExists("Fuel"));
 		}
 
-		// Job 19: removing an item template moves the later ones up in Order; an unknown key changes nothing.
+		// Removing an item template moves the later ones up in Order; an unknown key changes nothing.
 		[Fact]
 		public void RemovingItemTemplateMovesLaterItemsUp()
 		{
@@ -164,7 +164,7 @@ namespace Welririx.AssetManagement.LCA.Tests
 			Assert.Equal(new[] { "Labour:1" }, ItemsInDb(key));
 		}
 
-		// Job 20: an item template is found by its name within the given group template only.
+		// An item template is found by its name within the given group template only.
 		[Fact]
 		public void LoadsItemTemplateByNameAndGroupKey()
 		{
