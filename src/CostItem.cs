@@ -152,9 +152,9 @@ namespace Welririx.AssetManagement.LCA
                         || UnderlyingDataStore.IsDirty("ORDERNO"))
                     {
                         ICostItem ci =
-                            (ICostItem)Welririx.Core.ServerApplication.NewComponent<ICostItem>();
+                            Welririx.Core.ServerApplication.NewComponent<ICostItem>();
                         ICostItem ciOriginal =
-                           (ICostItem)Welririx.Core.ServerApplication.NewComponent<ICostItem>();
+                           Welririx.Core.ServerApplication.NewComponent<ICostItem>();
                         // A fresh copy is loaded by key because this instance already holds the
                         // new, unsaved name. The stored copy still holds the name the timeline
                         // item was created with.
@@ -205,7 +205,7 @@ namespace Welririx.AssetManagement.LCA
             if (res.IsSuccess)
             {
                 ICostItem ci =
-                    (ICostItem)Welririx.Core.ServerApplication.NewComponent<ICostItem>();
+                    Welririx.Core.ServerApplication.NewComponent<ICostItem>();
                 ci.CostGroup.CostGroupKey = this.CostGroup.CostGroupKey;
                 ci.CostItemType = CostItemType.Timeline;
                 ci.Name = this.Name;
@@ -255,7 +255,7 @@ namespace Welririx.AssetManagement.LCA
             if (this.CostItemType == CostItemType.Projected)
             {
                 ICostItem ci =
-                    (ICostItem)Welririx.Core.ServerApplication.NewComponent<ICostItem>();
+                    Welririx.Core.ServerApplication.NewComponent<ICostItem>();
                 // The partner is matched by group, Timeline type and this item's current name.
                 // This only works while the two names are kept in step by UpdateProjectedCostItem.
                 res += ci.LoadCost(this.CostGroup.CostGroupKey, CostItemType.Timeline, this.Name);
@@ -336,7 +336,7 @@ namespace Welririx.AssetManagement.LCA
             if (res.IsSuccess)
             {
                 ICostItem ci =
-                    (ICostItem)Welririx.Core.ServerApplication.NewComponent<ICostItem>();
+                    Welririx.Core.ServerApplication.NewComponent<ICostItem>();
                 DBOperativeCollection dboc = new DBOperativeCollection();
                 dboc.Add<ICostItem>(i => i.CostItemType == CostItemType.Projected);
                 dboc.Add<ICostItem>(i => i.CostGroup.CostGroupKey == this.CostGroup.CostGroupKey);
@@ -527,7 +527,7 @@ doc.Add(new IDOpNestCollection(nestedDoc,Concatinator.Or, Concatinator.And));
             // clones keep their costs.
             if(originalCostItem.CostItemType == CostItemType.Timeline)
             {
-                child.Cost = System.Convert.ToDecimal(0);
+                child.Cost = 0;
             }
          }
 // This is set so that the new year rows are saved along with the item when it is added.

@@ -244,14 +244,11 @@ namespace Welririx.AssetManagement.LCA
         /// <returns></returns>
         public static decimal CalculateFutureCost( int numYears, decimal amount, decimal costIncreasePerYear )
         {
-            decimal returnVal = 0;
             // The power is taken in double, so the result is subject to floating-point rounding
             // before converting back to decimal.
             double baseAmount = Converter.CastToDouble( ( costIncreasePerYear / 100 ) + 1 );
 
-            returnVal = amount * Converter.ConvertToDecimal( Math.Pow( baseAmount, numYears ) );
-
-            return returnVal;
+            return amount * Converter.ConvertToDecimal( Math.Pow( baseAmount, numYears ) );
         }
 
         /// <summary>
@@ -263,12 +260,9 @@ namespace Welririx.AssetManagement.LCA
         /// <returns></returns>
         public static decimal CalculateNPV( int numYears, decimal amount, decimal costIncreasePerYear )
         {
-            decimal returnVal = 0;
             double baseAmount = Converter.CastToDouble( ( costIncreasePerYear / 100 ) + 1 );
 
-            returnVal = amount / Converter.ConvertToDecimal( Math.Pow( baseAmount, numYears ) );
-
-            return returnVal;
+            return amount / Converter.ConvertToDecimal( Math.Pow( baseAmount, numYears ) );
         }
         #endregion
 

@@ -201,7 +201,7 @@ namespace Welririx.AssetManagement.LCA
                 // updated, not a duplicate.
                 if (oLifeCycleAnalysisCollection[0].AnalysisKey != AnalysisKey)
                 {
-                    oRes += new Result(Convert.ToInt64("597142034429963999"), ResultSeverity.Error, "Duplicate Analysis Name");
+                    oRes += new Result(597142034429963999L, ResultSeverity.Error, "Duplicate Analysis Name");
                 }
             }
 
