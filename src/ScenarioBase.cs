@@ -122,7 +122,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
         rslt = GetChild("Welririx.AssetManagement.LCA.LifeCycleAnalysis", "Analysis", ref component, true);
               
         // If nothing returned then must be default component so create new default
-        if ((rslt[0].Code == 30 ))
+        if ((rslt[0].Code == (long)ResultCode.CreateNewComponent))
           ((ILifeCycleAnalysisBase)(ILifeCycleAnalysis)component).AnalysisKey = _scenarioBaseData.ANALYSISKEY;
         else if (component != null ) {
           _scenarioBaseData.ANALYSISKEY = ((ILifeCycleAnalysisBase)(ILifeCycleAnalysis)component).AnalysisKey;
@@ -134,10 +134,10 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
         if (CanAutoLoad("ANALYSISKEY"))
           LoadByKey();
 
-        bool flag = false;
+        bool bChanged = false;
         if ((value == null && _scenarioBaseData.ANALYSISKEY != NullDefault.IntDefault) || (value != null && _scenarioBaseData.ANALYSISKEY != ((ILifeCycleAnalysisBase)value).AnalysisKey)) {
           _scenarioBaseData.SetDirty("ANALYSISKEY");
-          flag = true;
+          bChanged = true;
           }
             
         // If being set to null or the default instance
@@ -157,7 +157,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
         }
         _scenarioBaseData.SetNotNull("ANALYSISKEY");
 
-        if (flag) 
+        if (bChanged) 
             InternalOnPropertyChanged("ANALYSISKEY", _scenarioBaseData.ANALYSISKEY);
         }
     }
@@ -167,7 +167,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
       get {
         IComponent component;
         Result rslt = GetChild("Welririx.AssetManagement.LCA.CostGroupCollection", "CostGroups", out component);
-        if ((rslt[0].Code == 30 ))
+        if ((rslt[0].Code == (long)ResultCode.CreateNewComponent))
           ((ICostGroupCollectionBase)((ICostGroupCollection)component)).Scenario = _scenarioBaseData.SCENARIOKEY;
         return (Welririx.AssetManagement.LCA.ICostGroupCollection) component;
         }
@@ -185,13 +185,13 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
             if (CanAutoLoad("DEFCSTINC"))
                 LoadByKey();
 
-            bool flag = false;
+            bool bChanged = false;
 
-            if (_scenarioBaseData.DEFCSTINC != value) { _scenarioBaseData.SetDirty("DEFCSTINC"); flag = true; }
+            if (_scenarioBaseData.DEFCSTINC != value) { _scenarioBaseData.SetDirty("DEFCSTINC"); bChanged = true; }
             if (Component.IsEmptyValue(value)) { _scenarioBaseData.SetNull("DEFCSTINC"); _scenarioBaseData.DEFCSTINC = NullDefault.DecimalDefault; }
             else { _scenarioBaseData.SetNotNull("DEFCSTINC"); _scenarioBaseData.DEFCSTINC = value; }
 
-            if (flag) 
+            if (bChanged) 
                 InternalOnPropertyChanged("DEFCSTINC", _scenarioBaseData.DEFCSTINC);
             }
     }
@@ -208,13 +208,13 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
             if (CanAutoLoad("DESCRIPTION"))
                 LoadByKey();
 
-            bool flag = false;
+            bool bChanged = false;
 
-            if (_scenarioBaseData.DESCRIPTION != value) { _scenarioBaseData.SetDirty("DESCRIPTION"); flag = true; }
+            if (_scenarioBaseData.DESCRIPTION != value) { _scenarioBaseData.SetDirty("DESCRIPTION"); bChanged = true; }
             if (Component.IsEmptyValue(value)) { _scenarioBaseData.SetNull("DESCRIPTION"); _scenarioBaseData.DESCRIPTION = NullDefault.StringDefault; }
             else { _scenarioBaseData.SetNotNull("DESCRIPTION"); _scenarioBaseData.DESCRIPTION = value; }
 
-            if (flag) 
+            if (bChanged) 
                 InternalOnPropertyChanged("DESCRIPTION", _scenarioBaseData.DESCRIPTION);
             }
     }
@@ -231,13 +231,13 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
             if (CanAutoLoad("DISCOUNTRATE"))
                 LoadByKey();
 
-            bool flag = false;
+            bool bChanged = false;
 
-            if (_scenarioBaseData.DISCOUNTRATE != value) { _scenarioBaseData.SetDirty("DISCOUNTRATE"); flag = true; }
+            if (_scenarioBaseData.DISCOUNTRATE != value) { _scenarioBaseData.SetDirty("DISCOUNTRATE"); bChanged = true; }
             if (Component.IsEmptyValue(value)) { _scenarioBaseData.SetNull("DISCOUNTRATE"); _scenarioBaseData.DISCOUNTRATE = NullDefault.DecimalDefault; }
             else { _scenarioBaseData.SetNotNull("DISCOUNTRATE"); _scenarioBaseData.DISCOUNTRATE = value; }
 
-            if (flag) 
+            if (bChanged) 
                 InternalOnPropertyChanged("DISCOUNTRATE", _scenarioBaseData.DISCOUNTRATE);
             }
     }
@@ -254,13 +254,13 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
             if (CanAutoLoad("NPVYEAR"))
                 LoadByKey();
 
-            bool flag = false;
+            bool bChanged = false;
 
-            if (_scenarioBaseData.NPVYEAR != value) { _scenarioBaseData.SetDirty("NPVYEAR"); flag = true; }
+            if (_scenarioBaseData.NPVYEAR != value) { _scenarioBaseData.SetDirty("NPVYEAR"); bChanged = true; }
             if (Component.IsEmptyValue(value)) { _scenarioBaseData.SetNull("NPVYEAR"); _scenarioBaseData.NPVYEAR = NullDefault.IntDefault; }
             else { _scenarioBaseData.SetNotNull("NPVYEAR"); _scenarioBaseData.NPVYEAR = value; }
 
-            if (flag) 
+            if (bChanged) 
                 InternalOnPropertyChanged("NPVYEAR", _scenarioBaseData.NPVYEAR);
             }
     }
@@ -271,15 +271,15 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
             return _scenarioBaseData.SCENARIOKEY;
             }
         set {
-            bool flag = false, flag_InternalOnPropertyChanged = false;
+            bool bTriggerNotify = false, bChanged = false;
 
-            if (_scenarioBaseData.SCENARIOKEY != value) { _scenarioBaseData.SetDirty("SCENARIOKEY"); flag_InternalOnPropertyChanged = true; IsValid = false; IsLoaded = false; flag = true; }
+            if (_scenarioBaseData.SCENARIOKEY != value) { _scenarioBaseData.SetDirty("SCENARIOKEY"); bChanged = true; IsValid = false; IsLoaded = false; bTriggerNotify = true; }
             if (Component.IsEmptyValue(value)) { _scenarioBaseData.SetNull("SCENARIOKEY"); _scenarioBaseData.SCENARIOKEY = NullDefault.IntDefault; }
             else { _scenarioBaseData.SetNotNull("SCENARIOKEY"); _scenarioBaseData.SCENARIOKEY = value; }
 
-            if (flag) 
+            if (bTriggerNotify) 
                 NotifyParent();
-            if (flag_InternalOnPropertyChanged) 
+            if (bChanged) 
                 InternalOnPropertyChanged("SCENARIOKEY", _scenarioBaseData.SCENARIOKEY);
             }
     }
@@ -296,13 +296,13 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
             if (CanAutoLoad("SCENARIONAME"))
                 LoadByKey();
 
-            bool flag = false;
+            bool bChanged = false;
 
-            if (_scenarioBaseData.SCENARIONAME != value) { _scenarioBaseData.SetDirty("SCENARIONAME"); flag = true; }
+            if (_scenarioBaseData.SCENARIONAME != value) { _scenarioBaseData.SetDirty("SCENARIONAME"); bChanged = true; }
             if (Component.IsEmptyValue(value)) { _scenarioBaseData.SetNull("SCENARIONAME"); _scenarioBaseData.SCENARIONAME = NullDefault.StringDefault; }
             else { _scenarioBaseData.SetNotNull("SCENARIONAME"); _scenarioBaseData.SCENARIONAME = value; }
 
-            if (flag) 
+            if (bChanged) 
                 InternalOnPropertyChanged("SCENARIONAME", _scenarioBaseData.SCENARIONAME);
             }
     }
@@ -319,13 +319,13 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
             if (CanAutoLoad("SCENARIOYEARS"))
                 LoadByKey();
 
-            bool flag = false;
+            bool bChanged = false;
 
-            if (_scenarioBaseData.SCENARIOYEARS != value) { _scenarioBaseData.SetDirty("SCENARIOYEARS"); flag = true; }
+            if (_scenarioBaseData.SCENARIOYEARS != value) { _scenarioBaseData.SetDirty("SCENARIOYEARS"); bChanged = true; }
             if (Component.IsEmptyValue(value)) { _scenarioBaseData.SetNull("SCENARIOYEARS"); _scenarioBaseData.SCENARIOYEARS = NullDefault.IntDefault; }
             else { _scenarioBaseData.SetNotNull("SCENARIOYEARS"); _scenarioBaseData.SCENARIOYEARS = value; }
 
-            if (flag) 
+            if (bChanged) 
                 InternalOnPropertyChanged("SCENARIOYEARS", _scenarioBaseData.SCENARIOYEARS);
             }
     }
@@ -342,13 +342,13 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
             if (CanAutoLoad("STARTYEAR"))
                 LoadByKey();
 
-            bool flag = false;
+            bool bChanged = false;
 
-            if (_scenarioBaseData.STARTYEAR != value) { _scenarioBaseData.SetDirty("STARTYEAR"); flag = true; }
+            if (_scenarioBaseData.STARTYEAR != value) { _scenarioBaseData.SetDirty("STARTYEAR"); bChanged = true; }
             if (Component.IsEmptyValue(value)) { _scenarioBaseData.SetNull("STARTYEAR"); _scenarioBaseData.STARTYEAR = NullDefault.IntDefault; }
             else { _scenarioBaseData.SetNotNull("STARTYEAR"); _scenarioBaseData.STARTYEAR = value; }
 
-            if (flag) 
+            if (bChanged) 
                 InternalOnPropertyChanged("STARTYEAR", _scenarioBaseData.STARTYEAR);
             }
     }
