@@ -73,7 +73,7 @@ namespace Welririx.AssetManagement.LCA
                         // Any exception is turned into a result, so Add never throws; the rollback
                         // is attempted first and then the error is appended.
                         result = result.Add(RollBackTransaction(AddSavePoint));
-                        result = result.Add(new Result(2031L, ResultSeverity.Error, x));
+                        result = result.Add(new Result((long)StatusCodes.Add_Fatal, ResultSeverity.Error, x));
                     }
                 }
             }
@@ -138,7 +138,7 @@ namespace Welririx.AssetManagement.LCA
                 catch (Exception x)
                 {
                     result = result.Add(RollBackTransaction(DeleteSavePoint));
-                    result = result.Add(new Result(2033L, ResultSeverity.Error, x));
+                    result = result.Add(new Result((long)StatusCodes.Delete_Fatal, ResultSeverity.Error, x));
                 }
             }
             return result;
@@ -174,7 +174,7 @@ namespace Welririx.AssetManagement.LCA
                     catch (Exception x)
                     {
                         result = result.Add(RollBackTransaction(UpdateSavePoint));
-                        result = result.Add(new Result(2032L, ResultSeverity.Error, x));
+                        result = result.Add(new Result((long)StatusCodes.Update_Fatal, ResultSeverity.Error, x));
                     }
                 }
             }
@@ -204,7 +204,7 @@ namespace Welririx.AssetManagement.LCA
 				  }
 				  catch (Exception x)
 				  {
-					  result = result.Add(new Result(2032L, ResultSeverity.Error, x));
+					  result = result.Add(new Result((long)StatusCodes.Update_Fatal, ResultSeverity.Error, x));
 				  }
 
 				  if (result.IsSuccess)

@@ -155,7 +155,7 @@ namespace Welririx.AssetManagement.LCA
 				IComponent child;
 				Result expectsFind = GetChild("Welririx.AssetManagement.LCA.CostItemCollection", "CostItems", out child);
 
-				if (expectsFind[0].Code == 30) //is new
+				if (expectsFind[0].Code == (long)ResultCode.CreateNewComponent) //is new
 				{
 					((ICostItemCollectionBase)(ICostItemCollection)child).CostGroup = _costGroupBaseData.COSTGROUPKEY;
 				}
@@ -300,7 +300,7 @@ namespace Welririx.AssetManagement.LCA
 					_costGroupBaseData.SetNotNull("SCENARIOKEY");
 				}
 					result = GetChild("Welririx.AssetManagement.LCA.Scenario", "Scenario", ref child, true);
-					if (result[0].Code == 30) //is new
+					if (result[0].Code == (long)ResultCode.CreateNewComponent) //is new
 					{
 						((IScenarioBase)(IScenario)child).ScenarioKey = _costGroupBaseData.SCENARIOKEY;
 					}

@@ -116,7 +116,7 @@ namespace Welririx.AssetManagement.LCA
                         // An exception thrown mid-add undoes the savepoint, and the caller gets a
                         // result carrying the exception instead of the exception propagating.
                         oResult = oResult.Add(RollBackTransaction(AddSavePoint));
-                        oResult = oResult.Add(new Result(2031L, ResultSeverity.Error, ex));
+                        oResult = oResult.Add(new Result((long)StatusCodes.Add_Fatal, ResultSeverity.Error, ex));
                     }
                 }    
             }
@@ -157,7 +157,7 @@ namespace Welririx.AssetManagement.LCA
                 catch (Exception ex)
                 {
                     oResult = oResult.Add(RollBackTransaction(DeleteSavePoint));
-                    oResult = oResult.Add(new Result(2033L, ResultSeverity.Error, ex));
+                    oResult = oResult.Add(new Result((long)StatusCodes.Delete_Fatal, ResultSeverity.Error, ex));
                 }
             }
             return oResult; 
@@ -203,7 +203,7 @@ namespace Welririx.AssetManagement.LCA
                     catch (Exception ex)
                     {
                         oResult = oResult.Add(RollBackTransaction(UpdateSavePoint));
-                        oResult = oResult.Add(new Result(2032L, ResultSeverity.Error, ex));
+                        oResult = oResult.Add(new Result((long)StatusCodes.Update_Fatal, ResultSeverity.Error, ex));
             
                     }
                 }

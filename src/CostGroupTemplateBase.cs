@@ -79,7 +79,7 @@ namespace Welririx.AssetManagement.LCA
         IComponent controlledComponent;
 
         Result hr = GetChild("Welririx.AssetManagement.LCA.CostItemTemplateCollection", "CostItems", out controlledComponent);
-        if (hr[0].Code == 30)
+        if (hr[0].Code == (long)ResultCode.CreateNewComponent)
         {
           ((ICostItemTemplateCollectionBase)controlledComponent).CostGroupTemplate =  _costGroupTemplateBaseData.COSTGROUPTEMPLATEKEY;
         }

@@ -62,7 +62,7 @@ namespace Welririx.AssetManagement.LCA
                     res = res.Add(RollBackTransaction(AddSavePoint));
                     // An exception is turned into a SevereError result after rolling back, so
                     // callers never receive the exception itself.
-                    res = res.Add(new Result(2031L, ResultSeverity.SevereError, ex));
+                    res = res.Add(new Result((long)StatusCodes.Add_Fatal, ResultSeverity.SevereError, ex));
                 }
             }
             return res;
@@ -95,7 +95,7 @@ namespace Welririx.AssetManagement.LCA
                     res = res.Add(RollBackTransaction(DeleteSavePoint));
                     // Delete reports exceptions under its own result code, which differs from
                     // those used by Add and Update.
-                    res = res.Add(new Result(2033L, ResultSeverity.SevereError, ex));
+                    res = res.Add(new Result((long)StatusCodes.Delete_Fatal, ResultSeverity.SevereError, ex));
                 }
             }
             
@@ -126,7 +126,7 @@ namespace Welririx.AssetManagement.LCA
                 catch (Exception ex)
                 {
                     res = res.Add(RollBackTransaction(UpdateSavePoint));
-                    res = res.Add(new Result(2032L, ResultSeverity.SevereError, ex));
+                    res = res.Add(new Result((long)StatusCodes.Update_Fatal, ResultSeverity.SevereError, ex));
                 }
             }
             

@@ -116,7 +116,7 @@ namespace Welririx.AssetManagement.LCA
 					_costItemBaseData.SetNotNull("COSTGROUPKEY");
 				}
 				aResult = GetChild("Welririx.AssetManagement.LCA.CostGroup", "CostGroup", ref oIChild, true );
-				if(aResult[0].Code == 30L )
+				if(aResult[0].Code == (long)ResultCode.CreateNewComponent )
 				{
 					((ICostGroupBase)(ICostGroup)oIChild).CostGroupKey = _costItemBaseData.COSTGROUPKEY;
 				}
@@ -218,7 +218,7 @@ namespace Welririx.AssetManagement.LCA
 					_costItemBaseData.SetDirty("COSTITEMTYPE");
 					changed = true;
 				}
-				if (value == (CostItemType)0)
+				if (value == CostItemType.None)
 				{
 					_costItemBaseData.SetNull("COSTITEMTYPE");
 					_costItemBaseData.COSTITEMTYPE = NullDefault.IntDefault;;
@@ -323,7 +323,7 @@ namespace Welririx.AssetManagement.LCA
 			{
 				IComponent oIChild;
 				Result aResult = GetChild("Welririx.AssetManagement.LCA.CostYearItemCollection", "YearlyCosts", out oIChild );
-				if(aResult[0].Code == 30L )
+				if(aResult[0].Code == (long)ResultCode.CreateNewComponent )
 				{
 					((ICostYearItemCollectionBase)(ICostYearItemCollection)oIChild).CostItem = this._costItemBaseData.COSTITEMKEY;
 				}
@@ -395,7 +395,7 @@ namespace Welririx.AssetManagement.LCA
 				else 
 					if( this.IsDirty("COSTGROUPKEY") && ( !((IComponent)CostGroup).IsEffective ) && (((IReadOnlyComponent)CostGroup).IsLoaded) )
 					{
-						aResult = aResult.Add(new Result(2029L, Welririx.Core.ResultSeverity.ValidationError, base.LoadLocalString("Component_ErrorNotEffective", new string[] {"CostGroup"})));
+						aResult = aResult.Add(new Result(ResultData.COMPONENT_NOTEFFECTIVE, Welririx.Core.ResultSeverity.ValidationError, base.LoadLocalString("Component_ErrorNotEffective", new string[] {"CostGroup"})));
 					}
 					else
 						CostGroup = CostGroup;
@@ -685,7 +685,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011L, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
 					}
 					break;
 				case "ADDDTTM":
@@ -710,7 +710,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011L, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime", Convert.ToString(value)}));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime", Convert.ToString(value)}));
 					}
 					break;
 				case "COSTGROUPKEY":
@@ -735,7 +735,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011L, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32", Convert.ToString(value)}));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32", Convert.ToString(value)}));
 					}
 					break;
 				case "COSTITEMKEY":
@@ -761,7 +761,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011L, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32", Convert.ToString(value)}));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32", Convert.ToString(value)}));
 					}
 					break;
 				case "COSTITEMTYPE":
@@ -788,7 +788,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011L, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32", Convert.ToString(value)}));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32", Convert.ToString(value)}));
 					}
 					break;
 				case "MODBY":
@@ -813,7 +813,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011L, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
 					}
 					break;
 				case "MODDTTM":
@@ -838,7 +838,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011L, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime", Convert.ToString(value)}));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.DateTime", Convert.ToString(value)}));
 					}
 					break;
 				case "NAME":
@@ -863,7 +863,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011L, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.String", Convert.ToString(value)}));
 					}
 					break;
 				case "ORDERNO":
@@ -888,7 +888,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011L, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32", Convert.ToString(value)}));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, Welririx.Core.ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new string[] {name, "System.Int32", Convert.ToString(value)}));
 					}
 					break;
 				default:

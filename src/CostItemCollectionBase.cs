@@ -226,7 +226,7 @@ namespace Welririx.AssetManagement.LCA
                         }
                     }
 				        else
-					        res = new Result(28011L, ResultSeverity.SevereError,
+					        res = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.SevereError,
                                          LoadLocalString("Component_ErrorInvalidValue", 
                                          new string[] { name, typeof(int).ToString(), Convert.ToString(value) }));
                     break;
@@ -253,7 +253,7 @@ namespace Welririx.AssetManagement.LCA
                         }
                     }
 				        else
-					        res = new Result(28011L, ResultSeverity.SevereError,
+					        res = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.SevereError,
                                          LoadLocalString("Component_ErrorInvalidValue", 
                                          new string[] { name, typeof(int).ToString(), Convert.ToString(value) }));
                     break;

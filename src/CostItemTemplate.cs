@@ -70,7 +70,7 @@ namespace Welririx.AssetManagement.LCA
 					// An exception from AddInternal is also rolled back, and code 2031 carries the
 					// exception so it is reported instead of thrown.
 					result = result.Add(RollBackTransaction(AddSavePoint));
-					result = result.Add(new Result(2031, ResultSeverity.Error, ex));
+					result = result.Add(new Result((long)StatusCodes.Add_Fatal, ResultSeverity.Error, ex));
 				}
 			}
 			return result;
@@ -100,7 +100,7 @@ namespace Welririx.AssetManagement.LCA
 				{
 					// Exceptions during delete are rolled back and reported with code 2033.
 					result = result.Add(RollBackTransaction(DeleteSavePoint));
-					result = result.Add(new Result(2033, ResultSeverity.Error, ex));
+					result = result.Add(new Result((long)StatusCodes.Delete_Fatal, ResultSeverity.Error, ex));
 				}
 			}
 			return result;
@@ -130,7 +130,7 @@ namespace Welririx.AssetManagement.LCA
 				{
 					// Exceptions during update are rolled back and reported with code 2032.
 					result = result.Add(RollBackTransaction(UpdateSavePoint));
-					result = result.Add(new Result(2032, ResultSeverity.Error, ex));
+					result = result.Add(new Result((long)StatusCodes.Update_Fatal, ResultSeverity.Error, ex));
 				}
 			}
 			return result;

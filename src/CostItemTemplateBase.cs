@@ -182,7 +182,7 @@ namespace Welririx.AssetManagement.LCA
 				}
 				rGTR = GetChild("Welririx.AssetManagement.LCA.CostGroupTemplate", "CostGroupTemplate", ref oGotChild, true);
 
-				if (rGTR[0].Code==30)
+				if (rGTR[0].Code == (long)ResultCode.CreateNewComponent)
 				{
 					((ICostGroupTemplateBase)(ICostGroupTemplate)oGotChild).CostGroupTemplateKey = _costItemTemplateBaseData.COSTGROUPKEY;
 				}
@@ -393,7 +393,7 @@ namespace Welririx.AssetManagement.LCA
 				{
 					if (IsDirty("COSTGROUPKEY") && !CostGroupTemplate.IsEffective && ((IReadOnlyComponent)CostGroupTemplate).IsLoaded)
 					{
-						oResult = oResult.Add(new Result(2029, ResultSeverity.Error, LoadLocalString("Component_ErrorNotEffective",
+						oResult = oResult.Add(new Result(ResultData.COMPONENT_NOTEFFECTIVE, ResultSeverity.Error, LoadLocalString("Component_ErrorNotEffective",
 							new string[] { "CostGroupTemplate" })));
 					}
 					else
@@ -739,7 +739,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", System.Convert.ToString(value) }));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", System.Convert.ToString(value) }));
 					}
 					break;
 				case "ADDDTTM":
@@ -766,7 +766,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", System.Convert.ToString(value) }));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", System.Convert.ToString(value) }));
 					}
 					break;
 				case "COSTGROUPKEY":
@@ -794,7 +794,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", System.Convert.ToString(value) }));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", System.Convert.ToString(value) }));
 					}
 					break;
 				case "COSTITEMTEMPLATEKEY":
@@ -821,7 +821,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", System.Convert.ToString(value) }));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", System.Convert.ToString(value) }));
 					}
 					break;
 				case "ITEMNAME":
@@ -848,7 +848,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", System.Convert.ToString(value) }));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", System.Convert.ToString(value) }));
 					}
 					break;
 				case "MODBY":
@@ -875,7 +875,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", System.Convert.ToString(value) }));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.String", System.Convert.ToString(value) }));
 					}
 					break;
 				case "MODDTTM":
@@ -902,7 +902,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", System.Convert.ToString(value) }));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.DateTime", System.Convert.ToString(value) }));
 					}
 					break;
 				case "ORDERNO":
@@ -929,7 +929,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-						oResult = new Result(28011, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", System.Convert.ToString(value) }));
+						oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Warning, LoadLocalString("Component_ErrorInvalidValue", new string[] { name, "System.Int32", System.Convert.ToString(value) }));
 					}
 					break;
 				default:

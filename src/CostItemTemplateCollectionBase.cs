@@ -245,7 +245,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-                        result = new Result(28011,
+                        result = new Result(ResultData.COMPONENT_INVALIDDATATYPE,
                             ResultSeverity.Error, 
                             LoadLocalString("Component_ErrorInvalidValue", 
                                 new string[] {name, "System.Int32", Convert.ToString(value)} //No language translation desired
@@ -272,7 +272,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-                        result = new Result(28011,
+                        result = new Result(ResultData.COMPONENT_INVALIDDATATYPE,
                             ResultSeverity.Error, 
                             LoadLocalString("Component_ErrorInvalidValue", 
                                 new string[] {name, "System.Int32", Convert.ToString(value)} //No language translation desired

@@ -96,7 +96,7 @@ namespace Welririx.AssetManagement.LCA {
 					_costYearItemBaseData.SetNotNull("COSTITEMKEY");
 				}
 				result = base.GetChild("Welririx.AssetManagement.LCA.CostItem", "CostItem", ref component, true);
-				if (result[0].Code == 30) {
+				if (result[0].Code == (long)ResultCode.CreateNewComponent) {
 					((ICostItemBase)component).CostItemKey = _costYearItemBaseData.COSTITEMKEY;
 				}
 				else if (component != null) {

@@ -207,7 +207,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-					    oResult = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.Int32", Convert.ToString(value) }));
+					    oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.Int32", Convert.ToString(value) }));
 					}
 					break;
 				case "COSTYEARITEMKEY":
@@ -233,7 +233,7 @@ namespace Welririx.AssetManagement.LCA
 					}
 					else
 					{
-					    oResult = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.Int32", Convert.ToString(value) }));
+					    oResult = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue",new string[] {name, "System.Int32", Convert.ToString(value) }));
 					}
 				break;
 				default: oResult = base.SetDataValue(name,value);break;

@@ -91,7 +91,7 @@ namespace Welririx.AssetManagement.LCA
                     // An exception also rolls back to the savepoint. The error 2031 then wraps the
                     // exception while keeping any earlier messages.
                     oRes = oRes.Add(RollBackTransaction(AddSavePoint));
-                    oRes = oRes.Add(new Result(2031, ResultSeverity.Error, ex));
+                    oRes = oRes.Add(new Result((long)StatusCodes.Add_Fatal, ResultSeverity.Error, ex));
                 }
             }
 
@@ -129,7 +129,7 @@ namespace Welririx.AssetManagement.LCA
                 catch (Exception ex)
                 {
                     oRes = oRes.Add(RollBackTransaction(DeleteSavePoint));
-                    oRes = oRes.Add(new Result(2033, ResultSeverity.Error, ex));
+                    oRes = oRes.Add(new Result((long)StatusCodes.Delete_Fatal, ResultSeverity.Error, ex));
                 }
             }
 
@@ -171,7 +171,7 @@ namespace Welririx.AssetManagement.LCA
                 catch (Exception ex)
                 {
                     oRes = oRes.Add(RollBackTransaction(UpdateSavePoint));
-                    oRes = oRes.Add(new Result(2032, ResultSeverity.Error, ex));
+                    oRes = oRes.Add(new Result((long)StatusCodes.Update_Fatal, ResultSeverity.Error, ex));
                 }
             }
 

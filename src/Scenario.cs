@@ -97,7 +97,7 @@ namespace Welririx.AssetManagement.LCA
 					catch (Exception exc)
 					{
 						result = result.Add(this.RollBackTransaction(AddSavePoint));
-						result = result.Add(new Result(2031L, ResultSeverity.Critical, exc));
+						result = result.Add(new Result((long)StatusCodes.Add_Fatal, ResultSeverity.Critical, exc));
 					}
 				}
 			}
@@ -133,7 +133,7 @@ namespace Welririx.AssetManagement.LCA
 				catch (Exception exc)
 				{
 					result = result.Add(this.RollBackTransaction(DeleteSavePoint));
-					result = result.Add(new Result(2033L, ResultSeverity.Critical, exc));
+					result = result.Add(new Result((long)StatusCodes.Delete_Fatal, ResultSeverity.Critical, exc));
 				}
 			}
 
@@ -180,7 +180,7 @@ namespace Welririx.AssetManagement.LCA
 					catch (Exception exc)
 					{
 						result = result.Add(this.RollBackTransaction(UpdateSavePoint));
-						result = result.Add(new Result(2032L, ResultSeverity.Critical, exc));
+						result = result.Add(new Result((long)StatusCodes.Update_Fatal, ResultSeverity.Critical, exc));
 					}
 				}
 			}

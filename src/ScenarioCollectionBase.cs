@@ -233,7 +233,7 @@ namespace Welririx.AssetManagement.LCA
 				}
 				else
 				{
-					result = new Result(28011L, ResultSeverity.Critical, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+					result = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Critical, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 				}
 				break;
 				
@@ -261,7 +261,7 @@ namespace Welririx.AssetManagement.LCA
 				}
 				else
 				{
-					result = new Result(28011L, ResultSeverity.Critical, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+					result = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Critical, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 				}
 				break;
 				
