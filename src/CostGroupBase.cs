@@ -153,9 +153,9 @@ namespace Welririx.AssetManagement.LCA
 			get
 			{
 				IComponent child;
-				Result expectsFind = GetChild("Welririx.AssetManagement.LCA.CostItemCollection", "CostItems", out child);
+				Result result = GetChild("Welririx.AssetManagement.LCA.CostItemCollection", "CostItems", out child);
 
-				if (expectsFind[0].Code == (long)ResultCode.CreateNewComponent) //is new
+				if (result[0].Code == (long)ResultCode.CreateNewComponent) //is new
 				{
 					((ICostItemCollectionBase)(ICostItemCollection)child).CostGroup = _costGroupBaseData.COSTGROUPKEY;
 				}

@@ -214,10 +214,10 @@ namespace Welririx.AssetManagement.LCA
                 // of zero, so the two items cover the same years.
                 foreach (ICostYearItem cyi in this.YearlyCosts)
                 {
-                    ICostYearItem ciy =
+                    ICostYearItem timelineYear =
                         (ICostYearItem)ci.YearlyCosts.NewChild();
-                    ciy.Year = cyi.Year;
-                    ciy.Cost = 0;
+                    timelineYear.Year = cyi.Year;
+                    timelineYear.Cost = 0;
                 }
                 ci.ProcessCollectionsRecursively = true;
                 this.ProcessCollectionsRecursively = true;
@@ -414,14 +414,14 @@ namespace Welririx.AssetManagement.LCA
             doc.Add(new IDOperativeByCommonID(moniker, "CostYearItem.CostItem.CostItemKey", ComparisonOperator.Equal, this.CostItemKey));
             doc.Add(new IDOperativeByCommonID(moniker, "CostYearItem.Year", ComparisonOperator.Equal, year));
             
-            ICostYearItem cos = ServerApplication.NewComponent<ICostYearItem>();
-            res += cos.Load(doc);
+            ICostYearItem costYear = ServerApplication.NewComponent<ICostYearItem>();
+            res += costYear.Load(doc);
             // A year with no CostYearItem row is left alone rather than created. Recurring costs
             // therefore land only inside the item's existing year range.
             if (res.IsSuccess && !res.IsNoDataFound)
             {
-                cos.Cost = cost;
-                res += cos.Update();
+                costYear.Cost = cost;
+                res += costYear.Update();
             }
             return res;
         }

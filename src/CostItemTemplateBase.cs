@@ -141,11 +141,11 @@ namespace Welririx.AssetManagement.LCA
 				{
 					LoadByKey();
 				}
-				bool bFlag = false;
+				bool bChanged = false;
 				if ((value == null && _costItemTemplateBaseData.COSTGROUPKEY != NullDefault.IntDefault) || (value != null && _costItemTemplateBaseData.COSTGROUPKEY != value.CostGroupTemplateKey))
 				{
 					_costItemTemplateBaseData.SetDirty("COSTGROUPKEY");
-					bFlag = true;
+					bChanged = true;
 				}
 
 				if ((value == null) || (value.CostGroupTemplateKey == 0))
@@ -162,7 +162,7 @@ namespace Welririx.AssetManagement.LCA
 				_costItemTemplateBaseData.SetNotNull("COSTGROUPKEY");
 
 
-				if (bFlag)
+				if (bChanged)
 				{
 					InternalOnPropertyChanged("COSTGROUPKEY", _costItemTemplateBaseData.COSTGROUPKEY);
 				}
@@ -212,15 +212,15 @@ namespace Welririx.AssetManagement.LCA
 			}
 			set
 			{
-				bool bFlag = false;
-				bool bFlag2 = false;
+				bool bTriggerNotify = false;
+				bool bChanged = false;
 				if (_costItemTemplateBaseData.COSTITEMTEMPLATEKEY != value)
 				{
 					_costItemTemplateBaseData.SetDirty("COSTITEMTEMPLATEKEY");
-					bFlag2 = true;
+					bChanged = true;
 					IsValid=false;
 					IsLoaded=false;
-					bFlag = true;
+					bTriggerNotify = true;
 				}
 				if (IsEmptyValue(value))
 				{
@@ -232,11 +232,11 @@ namespace Welririx.AssetManagement.LCA
 					_costItemTemplateBaseData.SetNotNull("COSTITEMTEMPLATEKEY");
 					_costItemTemplateBaseData.COSTITEMTEMPLATEKEY =value;
 				}
-				if (bFlag)
+				if (bTriggerNotify)
 				{
 					NotifyParent();
 				}
-				if (bFlag2)
+				if (bChanged)
 				{
 					InternalOnPropertyChanged("COSTITEMTEMPLATEKEY", _costItemTemplateBaseData.COSTITEMTEMPLATEKEY);
 				}
@@ -265,11 +265,11 @@ namespace Welririx.AssetManagement.LCA
 				{
 					LoadByKey();
 				}
-				bool bFlag = false;
+				bool bChanged = false;
 				if (_costItemTemplateBaseData.ITEMNAME != value)
 				{
 					_costItemTemplateBaseData.SetDirty("ITEMNAME");
-					bFlag = true;
+					bChanged = true;
 				}
 				if (IsEmptyValue(value))
 				{
@@ -281,7 +281,7 @@ namespace Welririx.AssetManagement.LCA
 					_costItemTemplateBaseData.SetNotNull("ITEMNAME");
 					_costItemTemplateBaseData.ITEMNAME =value;
 				}
-				if (bFlag)
+				if (bChanged)
 				{
 					InternalOnPropertyChanged("ITEMNAME", _costItemTemplateBaseData.ITEMNAME);
 				}
@@ -310,11 +310,11 @@ namespace Welririx.AssetManagement.LCA
 				{
 					LoadByKey();
 				}
-				bool bFlag = false;
+				bool bChanged = false;
 				if (_costItemTemplateBaseData.ORDERNO != value)
 				{
 					_costItemTemplateBaseData.SetDirty("ORDERNO");
-					bFlag = true;
+					bChanged = true;
 				}
 				if (IsEmptyValue(value))
 				{
@@ -326,7 +326,7 @@ namespace Welririx.AssetManagement.LCA
 					_costItemTemplateBaseData.SetNotNull("ORDERNO");
 					_costItemTemplateBaseData.ORDERNO =value;
 				}
-				if (bFlag)
+				if (bChanged)
 				{
 					InternalOnPropertyChanged("ORDERNO", _costItemTemplateBaseData.ORDERNO);
 				}
