@@ -157,7 +157,7 @@ namespace Welririx.AssetManagement.LCA
 
 				if (result[0].Code == (long)ResultCode.CreateNewComponent) //is new
 				{
-					((ICostItemCollectionBase)(ICostItemCollection)child).CostGroup = _costGroupBaseData.COSTGROUPKEY;
+					((ICostItemCollectionBase)child).CostGroup = _costGroupBaseData.COSTGROUPKEY;
 				}
 				return (ICostItemCollection)child;
 			}
@@ -302,13 +302,13 @@ namespace Welririx.AssetManagement.LCA
 					result = GetChild("Welririx.AssetManagement.LCA.Scenario", "Scenario", ref child, true);
 					if (result[0].Code == (long)ResultCode.CreateNewComponent) //is new
 					{
-						((IScenarioBase)(IScenario)child).ScenarioKey = _costGroupBaseData.SCENARIOKEY;
+						((IScenarioBase)child).ScenarioKey = _costGroupBaseData.SCENARIOKEY;
 					}
 					else
 					{
 						if(child != null)
 						{
-							_costGroupBaseData.SCENARIOKEY = ((IScenarioBase)(IScenario)child).ScenarioKey;
+							_costGroupBaseData.SCENARIOKEY = ((IScenarioBase)child).ScenarioKey;
 							InternalOnPropertyChanged("SCENARIOKEY", _costGroupBaseData.SCENARIOKEY);
 						}
 					}

@@ -31,7 +31,7 @@ namespace Welririx.AssetManagement.LCA
       get
       {
         
-        return (int)_costGroupTemplateBaseData.COSTGROUPTEMPLATEKEY;
+        return _costGroupTemplateBaseData.COSTGROUPTEMPLATEKEY;
       }
       set
       {
@@ -55,7 +55,7 @@ namespace Welririx.AssetManagement.LCA
         else
         {
           _costGroupTemplateBaseData.SetNotNull("COSTGROUPTEMPLATEKEY");
-          _costGroupTemplateBaseData.COSTGROUPTEMPLATEKEY = (int)value;
+          _costGroupTemplateBaseData.COSTGROUPTEMPLATEKEY = value;
         }
         if (bNotifyParent)
         {
@@ -100,7 +100,7 @@ namespace Welririx.AssetManagement.LCA
         //Auto Loading....
         if (CanAutoLoad("DESCRIPTION")) LoadByKey();
 
-        return (string)_costGroupTemplateBaseData.DESCRIPTION;
+        return _costGroupTemplateBaseData.DESCRIPTION;
       }
       set
       {
@@ -123,7 +123,7 @@ namespace Welririx.AssetManagement.LCA
         else
         {
           _costGroupTemplateBaseData.SetNotNull("DESCRIPTION");
-          _costGroupTemplateBaseData.DESCRIPTION = (string)value;
+          _costGroupTemplateBaseData.DESCRIPTION = value;
         }
         if (bPropertyChanged)
         {
@@ -144,7 +144,7 @@ namespace Welririx.AssetManagement.LCA
         //Auto Loading....
         if (CanAutoLoad("EXPDATE")) LoadByKey();
 
-        return (DateTime)_costGroupTemplateBaseData.EXPDATE;
+        return _costGroupTemplateBaseData.EXPDATE;
       }
       set
       {
@@ -167,7 +167,7 @@ namespace Welririx.AssetManagement.LCA
         else
         {
           _costGroupTemplateBaseData.SetNotNull("EXPDATE");
-          _costGroupTemplateBaseData.EXPDATE = (DateTime)value;
+          _costGroupTemplateBaseData.EXPDATE = value;
         }
         if (bPropertyChanged)
         {
@@ -188,7 +188,7 @@ namespace Welririx.AssetManagement.LCA
         //Auto Loading....
         if (CanAutoLoad("GROUPNAME")) LoadByKey();
 
-        return (string)_costGroupTemplateBaseData.GROUPNAME;
+        return _costGroupTemplateBaseData.GROUPNAME;
       }
       set
       {
@@ -216,7 +216,7 @@ namespace Welririx.AssetManagement.LCA
         else
         {
           _costGroupTemplateBaseData.SetNotNull("GROUPNAME");
-          _costGroupTemplateBaseData.GROUPNAME = (string)value;
+          _costGroupTemplateBaseData.GROUPNAME = value;
         }
         if (bPropertyChanged)
         {
@@ -466,9 +466,9 @@ namespace Welririx.AssetManagement.LCA
           c_ADDBY.CommonID = "AddedBy";
           c_ADDBY.DataType = "V";
           c_ADDBY.ParentObject = oTable;
-          c_ADDBY.Length = (short)30;
-          c_ADDBY.UseSearchOrder = (short)0;
-          c_ADDBY.ShowSearchOrder = (short)0;
+          c_ADDBY.Length = 30;
+          c_ADDBY.UseSearchOrder = 0;
+          c_ADDBY.ShowSearchOrder = 0;
           c_ADDBY.DefaultValue = "";
           c_ADDBY.HasCheckConstraint = false;
           oTable.Columns.Add("ADDBY", c_ADDBY);
@@ -479,9 +479,9 @@ namespace Welririx.AssetManagement.LCA
           c_ADDDTTM.CommonID = "AddedDateTime";
           c_ADDDTTM.DataType = "T";
           c_ADDDTTM.ParentObject = oTable;
-          c_ADDDTTM.Length = (short)0;
-          c_ADDDTTM.UseSearchOrder = (short)0;
-          c_ADDDTTM.ShowSearchOrder = (short)0;
+          c_ADDDTTM.Length = 0;
+          c_ADDDTTM.UseSearchOrder = 0;
+          c_ADDDTTM.ShowSearchOrder = 0;
           c_ADDDTTM.DefaultValue = @"GETDATE()";
           c_ADDDTTM.HasCheckConstraint = false;
           oTable.Columns.Add("ADDDTTM", c_ADDDTTM);
@@ -492,9 +492,9 @@ namespace Welririx.AssetManagement.LCA
           c_COSTGROUPTEMPLATEKEY.CommonID = "CostGroupTemplateKey";
           c_COSTGROUPTEMPLATEKEY.DataType = "I";
           c_COSTGROUPTEMPLATEKEY.ParentObject = oTable;
-          c_COSTGROUPTEMPLATEKEY.Length = (short)0;
-          c_COSTGROUPTEMPLATEKEY.UseSearchOrder = (short)0;
-          c_COSTGROUPTEMPLATEKEY.ShowSearchOrder = (short)0;
+          c_COSTGROUPTEMPLATEKEY.Length = 0;
+          c_COSTGROUPTEMPLATEKEY.UseSearchOrder = 0;
+          c_COSTGROUPTEMPLATEKEY.ShowSearchOrder = 0;
           c_COSTGROUPTEMPLATEKEY.DefaultValue = "";
           c_COSTGROUPTEMPLATEKEY.HasCheckConstraint = false;
           c_COSTGROUPTEMPLATEKEY.Key = "PRIMARY";
@@ -509,9 +509,9 @@ namespace Welririx.AssetManagement.LCA
           c_DESCRIPTION.CommonID = "Description";
           c_DESCRIPTION.DataType = "V";
           c_DESCRIPTION.ParentObject = oTable;
-          c_DESCRIPTION.Length = (short)300;
-          c_DESCRIPTION.UseSearchOrder = (short)2;
-          c_DESCRIPTION.ShowSearchOrder = (short)2;
+          c_DESCRIPTION.Length = 300;
+          c_DESCRIPTION.UseSearchOrder = 2;
+          c_DESCRIPTION.ShowSearchOrder = 2;
           c_DESCRIPTION.DefaultValue = "";
           c_DESCRIPTION.HasCheckConstraint = false;
           oTable.Columns.Add("DESCRIPTION", c_DESCRIPTION);
@@ -522,9 +522,9 @@ namespace Welririx.AssetManagement.LCA
           c_EXPDATE.CommonID = "ExpireDate";
           c_EXPDATE.DataType = "T";
           c_EXPDATE.ParentObject = oTable;
-          c_EXPDATE.Length = (short)0;
-          c_EXPDATE.UseSearchOrder = (short)0;
-          c_EXPDATE.ShowSearchOrder = (short)0;
+          c_EXPDATE.Length = 0;
+          c_EXPDATE.UseSearchOrder = 0;
+          c_EXPDATE.ShowSearchOrder = 0;
           c_EXPDATE.DefaultValue = "";
           c_EXPDATE.HasCheckConstraint = false;
           oTable.Columns.Add("EXPDATE", c_EXPDATE);
@@ -535,9 +535,9 @@ namespace Welririx.AssetManagement.LCA
           c_GROUPNAME.CommonID = "GroupName";
           c_GROUPNAME.DataType = "V";
           c_GROUPNAME.ParentObject = oTable;
-          c_GROUPNAME.Length = (short)60;
-          c_GROUPNAME.UseSearchOrder = (short)1;
-          c_GROUPNAME.ShowSearchOrder = (short)1;
+          c_GROUPNAME.Length = 60;
+          c_GROUPNAME.UseSearchOrder = 1;
+          c_GROUPNAME.ShowSearchOrder = 1;
           c_GROUPNAME.DefaultValue = "";
           c_GROUPNAME.HasCheckConstraint = false;
           c_GROUPNAME.Key = "UNIQUE";
@@ -551,9 +551,9 @@ namespace Welririx.AssetManagement.LCA
           c_MODBY.CommonID = "LastModifiedBy";
           c_MODBY.DataType = "V";
           c_MODBY.ParentObject = oTable;
-          c_MODBY.Length = (short)30;
-          c_MODBY.UseSearchOrder = (short)0;
-          c_MODBY.ShowSearchOrder = (short)0;
+          c_MODBY.Length = 30;
+          c_MODBY.UseSearchOrder = 0;
+          c_MODBY.ShowSearchOrder = 0;
           c_MODBY.DefaultValue = "";
           c_MODBY.HasCheckConstraint = false;
           oTable.Columns.Add("MODBY", c_MODBY);
@@ -564,9 +564,9 @@ namespace Welririx.AssetManagement.LCA
           c_MODDTTM.CommonID = "LastModifiedDateTime";
           c_MODDTTM.DataType = "T";
           c_MODDTTM.ParentObject = oTable;
-          c_MODDTTM.Length = (short)0;
-          c_MODDTTM.UseSearchOrder = (short)0;
-          c_MODDTTM.ShowSearchOrder = (short)0;
+          c_MODDTTM.Length = 0;
+          c_MODDTTM.UseSearchOrder = 0;
+          c_MODDTTM.ShowSearchOrder = 0;
           c_MODDTTM.DefaultValue = "";
           c_MODDTTM.HasCheckConstraint = false;
           oTable.Columns.Add("MODDTTM", c_MODDTTM);

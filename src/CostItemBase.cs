@@ -118,11 +118,11 @@ namespace Welririx.AssetManagement.LCA
 				aResult = GetChild("Welririx.AssetManagement.LCA.CostGroup", "CostGroup", ref oIChild, true );
 				if(aResult[0].Code == (long)ResultCode.CreateNewComponent )
 				{
-					((ICostGroupBase)(ICostGroup)oIChild).CostGroupKey = _costItemBaseData.COSTGROUPKEY;
+					((ICostGroupBase)oIChild).CostGroupKey = _costItemBaseData.COSTGROUPKEY;
 				}
 				else if(oIChild != null)
 				{
-					_costItemBaseData.COSTGROUPKEY = ((ICostGroupBase)(ICostGroup)oIChild).CostGroupKey;
+					_costItemBaseData.COSTGROUPKEY = ((ICostGroupBase)oIChild).CostGroupKey;
 					InternalOnPropertyChanged("COSTGROUPKEY", _costItemBaseData.COSTGROUPKEY);
 				}
 				return (ICostGroup)oIChild;
@@ -325,7 +325,7 @@ namespace Welririx.AssetManagement.LCA
 				Result aResult = GetChild("Welririx.AssetManagement.LCA.CostYearItemCollection", "YearlyCosts", out oIChild );
 				if(aResult[0].Code == (long)ResultCode.CreateNewComponent )
 				{
-					((ICostYearItemCollectionBase)(ICostYearItemCollection)oIChild).CostItem = this._costItemBaseData.COSTITEMKEY;
+					((ICostYearItemCollectionBase)oIChild).CostItem = this._costItemBaseData.COSTITEMKEY;
 				}
 				return (ICostYearItemCollection)oIChild;
 			}

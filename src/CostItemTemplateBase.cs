@@ -184,13 +184,13 @@ namespace Welririx.AssetManagement.LCA
 
 				if (rGTR[0].Code == (long)ResultCode.CreateNewComponent)
 				{
-					((ICostGroupTemplateBase)(ICostGroupTemplate)oGotChild).CostGroupTemplateKey = _costItemTemplateBaseData.COSTGROUPKEY;
+					((ICostGroupTemplateBase)oGotChild).CostGroupTemplateKey = _costItemTemplateBaseData.COSTGROUPKEY;
 				}
 				else
 				{
 					if (oGotChild != null)
 					{	
-						_costItemTemplateBaseData.COSTGROUPKEY = ((ICostGroupTemplateBase)(ICostGroupTemplate)oGotChild).CostGroupTemplateKey;
+						_costItemTemplateBaseData.COSTGROUPKEY = ((ICostGroupTemplateBase)oGotChild).CostGroupTemplateKey;
 						InternalOnPropertyChanged("COSTGROUPKEY", _costItemTemplateBaseData.COSTGROUPKEY);
 					}
 				}

@@ -251,11 +251,11 @@ namespace Welririx.AssetManagement.LCA
 				res = GetChild("Welririx.AssetManagement.Asset", "Asset", ref component, true);
 				if (res[0].Code == (long)Welririx.Core.ResultCode.CreateNewComponent)
 				{
-					((IAssetBase)((IAsset)component)).AssetKey = _lifeCycleAnalysisBaseData.ASSETKEY;
+					((IAssetBase)component).AssetKey = _lifeCycleAnalysisBaseData.ASSETKEY;
 				}
 				else if (component != null)
 				{
-					_lifeCycleAnalysisBaseData.ASSETKEY = ((IAssetBase)((IAsset)component)).AssetKey;
+					_lifeCycleAnalysisBaseData.ASSETKEY = ((IAssetBase)component).AssetKey;
 					InternalOnPropertyChanged("ASSETKEY", _lifeCycleAnalysisBaseData.ASSETKEY);
 				}
 
@@ -311,11 +311,11 @@ namespace Welririx.AssetManagement.LCA
 				res = GetChild("Welririx.AssetManagement.AssetType", "AssetType", ref component, true);
 				if (res[0].Code == (long)Welririx.Core.ResultCode.CreateNewComponent)
 				{
-					((IAssetTypeBase)((IAssetType)component)).AssetType = _lifeCycleAnalysisBaseData.ASSETTYPE;
+					((IAssetTypeBase)component).AssetType = _lifeCycleAnalysisBaseData.ASSETTYPE;
 				}
 				else if (component != null)
 				{
-					_lifeCycleAnalysisBaseData.ASSETTYPE = ((IAssetTypeBase)((IAssetType)component)).AssetType;
+					_lifeCycleAnalysisBaseData.ASSETTYPE = ((IAssetTypeBase)component).AssetType;
 					InternalOnPropertyChanged("ASSETTYPE", _lifeCycleAnalysisBaseData.ASSETTYPE);
 				}
 
@@ -440,7 +440,7 @@ namespace Welririx.AssetManagement.LCA
 				if (res[0].Code == (long)ResultCode.CreateNewComponent)
 				{
 					//  Initialize the child properties to the default values
-					((IScenarioCollectionBase)((IScenarioCollection)component)).Analysis = _lifeCycleAnalysisBaseData.ANALYSISKEY;
+					((IScenarioCollectionBase)component).Analysis = _lifeCycleAnalysisBaseData.ANALYSISKEY;
 				}
 				return (IScenarioCollection)component;
 			}

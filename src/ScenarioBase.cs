@@ -123,9 +123,9 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
               
         // If nothing returned then must be default component so create new default
         if ((rslt[0].Code == (long)ResultCode.CreateNewComponent))
-          ((ILifeCycleAnalysisBase)(ILifeCycleAnalysis)component).AnalysisKey = _scenarioBaseData.ANALYSISKEY;
+          ((ILifeCycleAnalysisBase)component).AnalysisKey = _scenarioBaseData.ANALYSISKEY;
         else if (component != null ) {
-          _scenarioBaseData.ANALYSISKEY = ((ILifeCycleAnalysisBase)(ILifeCycleAnalysis)component).AnalysisKey;
+          _scenarioBaseData.ANALYSISKEY = ((ILifeCycleAnalysisBase)component).AnalysisKey;
                   InternalOnPropertyChanged("ANALYSISKEY", _scenarioBaseData.ANALYSISKEY);
           }
         return (ILifeCycleAnalysis)component;
@@ -168,7 +168,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
         IComponent component;
         Result rslt = GetChild("Welririx.AssetManagement.LCA.CostGroupCollection", "CostGroups", out component);
         if ((rslt[0].Code == (long)ResultCode.CreateNewComponent))
-          ((ICostGroupCollectionBase)((ICostGroupCollection)component)).Scenario = _scenarioBaseData.SCENARIOKEY;
+          ((ICostGroupCollectionBase)component).Scenario = _scenarioBaseData.SCENARIOKEY;
         return (Welririx.AssetManagement.LCA.ICostGroupCollection) component;
         }
     }
