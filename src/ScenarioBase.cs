@@ -368,7 +368,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
 
         retValue = base.CheckAllRequired();
         if (IsNull("SCENARIONAME"))
-            retValue = retValue.Add(new Result(597144246636117, ResultSeverity.validation, LoadLocalString("Component_ErrorRequired", "ScenarioName", "Scenario")));
+            retValue = retValue.Add(new Result(597144246636117, ResultSeverity.ValidationError, LoadLocalString("Component_ErrorRequired", "ScenarioName", "Scenario")));
 
         return retValue;
     }
@@ -384,12 +384,12 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
             theseResults = Analysis.CheckInDatabase();
             if(!(theseResults.IsSuccess))
             {
-                retValue = retValue.Add(new Result(597144246636118, ResultSeverity.validation, LoadLocalString("Component_ErrorInvalidRecord", "Analysis")));
+                retValue = retValue.Add(new Result(597144246636118, ResultSeverity.ValidationError, LoadLocalString("Component_ErrorInvalidRecord", "Analysis")));
                 retValue = retValue.Add(theseResults);
             }
             // If the attribute is dirty then the value has been changed
             else if (IsDirty("ANALYSISKEY") && !Analysis.IsEffective && ((IReadOnlyComponent)Analysis).IsLoaded)
-                retValue = retValue.Add(new Result(ResultData.COMPONENT_NOTEFFECTIVE, ResultSeverity.validation, LoadLocalString("Component_ErrorNotEffective", "Analysis")));
+                retValue = retValue.Add(new Result(ResultData.COMPONENT_NOTEFFECTIVE, ResultSeverity.ValidationError, LoadLocalString("Component_ErrorNotEffective", "Analysis")));
             else
                 Analysis = Analysis;
         }
@@ -701,7 +701,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
                    else _scenarioBaseData.SetNotNull("ADDBY");
                }
                else
-                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                break;
            case "ADDDTTM":
                if (CanAutoLoad(name))
@@ -712,7 +712,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
                    else _scenarioBaseData.SetNotNull("ADDDTTM");
                }
                else
-                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.error, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
                break;
            case "ANALYSISKEY":
                if (CanAutoLoad(name))
@@ -723,7 +723,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
                    else _scenarioBaseData.SetNotNull("ANALYSISKEY");
                }
                else
-                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                break;
            case "DEFCSTINC":
                if (CanAutoLoad(name))
@@ -734,7 +734,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
                    else _scenarioBaseData.SetNotNull("DEFCSTINC");
                }
                else
-                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Decimal", Convert.ToString(value)));
+                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Decimal", Convert.ToString(value)));
                break;
            case "DESCRIPTION":
                if (CanAutoLoad(name))
@@ -745,7 +745,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
                    else _scenarioBaseData.SetNotNull("DESCRIPTION");
                }
                else
-                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                break;
            case "DISCOUNTRATE":
                if (CanAutoLoad(name))
@@ -756,7 +756,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
                    else _scenarioBaseData.SetNotNull("DISCOUNTRATE");
                }
                else
-                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Decimal", Convert.ToString(value)));
+                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Decimal", Convert.ToString(value)));
                break;
            case "MODBY":
                if (CanAutoLoad(name))
@@ -767,7 +767,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
                    else _scenarioBaseData.SetNotNull("MODBY");
                }
                else
-                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                break;
            case "MODDTTM":
                if (CanAutoLoad(name))
@@ -778,7 +778,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
                    else _scenarioBaseData.SetNotNull("MODDTTM");
                }
                else
-                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.error, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
                break;
            case "NPVYEAR":
                if (CanAutoLoad(name))
@@ -789,7 +789,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
                    else _scenarioBaseData.SetNotNull("NPVYEAR");
                }
                else
-                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                break;
            case "SCENARIOKEY":
                if (value is int ){
@@ -798,7 +798,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
                    else _scenarioBaseData.SetNotNull("SCENARIOKEY");
                }
                else
-                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                break;
            case "SCENARIONAME":
                if (CanAutoLoad(name))
@@ -809,7 +809,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
                    else _scenarioBaseData.SetNotNull("SCENARIONAME");
                }
                else
-                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
                break;
            case "SCENARIOYEARS":
                if (CanAutoLoad(name))
@@ -820,7 +820,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
                    else _scenarioBaseData.SetNotNull("SCENARIOYEARS");
                }
                else
-                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                break;
            case "STARTYEAR":
                if (CanAutoLoad(name))
@@ -831,7 +831,7 @@ public abstract class ScenarioBase : Welririx.Core.Business.Component, IScenario
                    else _scenarioBaseData.SetNotNull("STARTYEAR");
                }
                else
-                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+                   retValue = new Result(ResultData.COMPONENT_INVALIDDATATYPE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
                break;
            default:
                retValue = base.SetDataValue(name, value);

@@ -13,9 +13,7 @@ namespace Welririx.Core
 		Information,
 		Warning,
 		ValidationError,
-		validation,
 		Error,
-		error,
 		Severe,
 		SevereError,
 		Critical
